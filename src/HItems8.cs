@@ -1,0 +1,99 @@
+using UnityEngine;
+
+/// <summary>
+/// Person item. A tap costs points and a life on the LineBio8 named "Zbio". Reaching "Zrescue"
+/// plays the save sound and removes it.
+/// </summary>
+public class HItems8 : MonoBehaviour {
+public GameObject sangre;
+public float alpha;
+public float red;
+public float green;
+public float blue;
+public int puntosGanados = -10;
+float speed = 0.5f;
+public AudioClip ItemSoundClip;
+public AudioClip ItemSoundSave;
+public float ItemSoundVolume = 0.5f;
+public Sprite dañoSprite;
+SpriteRenderer SpriteRenderer;
+public Sprite CrossLine;
+float coolDown = 0.0f;
+public int PuntosP;
+public string TextoP;
+public int HostVidas;
+	// Use this for initialization
+	void Start () {
+		SpriteRenderer = GetComponent<SpriteRenderer> ();
+	}
+	
+	// Update is called once per frame
+
+	void Update () {
+	
+	}
+
+	float x;
+
+	void FixedUpdate () {
+		// Scaled by deltaTime twice, so the sideways jitter stays tiny. With a 0.02 s step and
+		// speed 0.5, |x| is at most 0.08 and each step moves at most 0.0008 units.
+		x = Random.Range (-4f, 4f) * Time.deltaTime;
+		this.transform.Translate (x * Time.deltaTime*speed,0,0);
+
+	}
+
+		void OnTriggerEnter2D(Collider2D col){
+		
+		if (col.gameObject.name == "Zrescue") {
+			GetComponent<Rigidbody2D>().isKinematic = true;
+			SpriteRenderer.sprite = CrossLine;
+			GetComponent<Animator> ().enabled = false;
+			SpriteRenderer.GetComponent<Collider2D>().enabled = false;
+			AudioSource.PlayClipAtPoint(ItemSoundSave, Camera.main.transform.position, ItemSoundVolume);
+			Destroy (this.gameObject, 0.3f);
+		}
+	}
+
+	void OnMouseDown () {
+		GameObject Sangre= null;
+		Sangre = Instantiate (sangre, new Vector2 (transform.position.x, transform.position.y),
+			transform.rotation) as GameObject;
+		Sangre.GetComponent<ZBlood> ().SetColor (red, green, blue, alpha);
+		SpriteRenderer.sprite = dañoSprite;
+
+		// The default of -10 lowers the score; Puntuacion8 clamps the total at zero.
+		NotificationCenter.DefaultCenter().PostNotification (this, "incrementarPuntos8", puntosGanados);
+		AudioSource.PlayClipAtPoint(ItemSoundClip, Camera.main.transform.position, ItemSoundVolume);
+		SpriteRenderer.GetComponent<Collider2D>().enabled = false;
+		GetComponent<Animator> ().enabled = false;
+		GetComponent<Rigidbody2D>().isKinematic = true;
+
+		//Restar vida si destruyo al host
+		GameObject line =GameObject.Find ("Zbio");
+		LineBio8 linea = line.GetComponent<LineBio8> ();
+		linea.contVidas = linea.contVidas - 1;
+
+		// Shows the game-over screen at exactly zero. LineBio8.Vidas then clears spawners and
+		// items on its next Update because contVidas is at most zero.
+		if (linea.contVidas == 0)
+		{
+			linea.camaraGameOver.SetActive (true);
+			linea.Banner.SetActive (true);		
+		}
+
+		MostrarPuntos();
+		// The 0.8 s delay keeps the damage sprite and blood visible before removal.
+		Destroy (this.gameObject,0.8f);
+	}
+	public void MostrarPuntos(){
+		GameObject Puntos=(GameObject)Instantiate (Resources.Load("Prefabs/TextOnSpot"));
+		if (Puntos.GetComponent <TextOnSpotScript>()!=null){
+			TextOnSpotScript TOSScript=Puntos.GetComponent <TextOnSpotScript>();
+			TOSScript.DisplayPoints=PuntosP;
+			TOSScript.DisplayText=TextoP;
+		}
+		Puntos.transform.position=gameObject.transform.position;
+	}	
+
+}

@@ -1,0 +1,134 @@
+using UnityEngine;
+
+/// <summary>
+/// Civilian. Tapping it costs 10 points and a life. Reaching "Zrescue" removes it unharmed.
+/// </summary>
+public class HItemsM : MonoBehaviour {
+	
+		float x;
+		public GameObject sangre;
+		public float alpha;
+public float red;
+public float green;
+public float blue;
+		public AudioClip ItemSoundClip;
+		public AudioClip ItemSoundSave;
+		public float ItemSoundVolume = 0.5f;
+	    public Sprite dañoSprite;
+	    private SpriteRenderer SpriteRenderer;
+	    public Sprite CrossLine;
+	 	private float speed = 0.5f;
+		private float coolDown;
+		
+		public	int PuntosP, HostVidas, puntosGanados=-10;
+		public  string TextoP;
+	
+	// Use this for initialization
+	void Start () {
+		
+		   SpriteRenderer = GetComponent<SpriteRenderer>();
+		  
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		    
+		  
+	}
+ 
+   void FixedUpdate()
+    {
+		// Inside FixedUpdate, deltaTime is the fixed step and is applied twice. At 0.02 s and
+		// speed 0.5 the sideways drift is at most 4*0.02*0.02*0.5 = 0.0008 units per step.
+		x = Random.Range(-4f, 4f) * Time.deltaTime;
+		
+		transform.Translate(x* Time.deltaTime * speed,0,0);
+		
+		}
+		
+		void OnTriggerEnter2D(Collider2D col)
+	{
+		// Matched by exact object name, not tag.
+		if (col.gameObject.name == "Zrescue")
+		 {
+		
+		 
+GetComponent<Rigidbody2D>().isKinematic = true;
+			SpriteRenderer.sprite=CrossLine;
+			GetComponent<Animator>().enabled = false;
+			
+			 SpriteRenderer.GetComponent<Collider2D>().enabled = false;
+		
+			 	AudioSource.PlayClipAtPoint (ItemSoundSave, Camera.main.transform.position, ItemSoundVolume);
+
+		  Destroy(gameObject, 0.3f);
+			
+		 } 	
+		
+		
+	}
+	
+	void OnMouseDown () { 
+		GameObject instance = null;
+		
+			instance=Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+        		instance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+		
+		
+		 SpriteRenderer.sprite=dañoSprite;
+		
+		// Posts -10 by default. PuntosP, not this value, is what the floating text shows.
+		NotificationCenter.DefaultCenter().PostNotification(this,"incrementarPuntos",puntosGanados);
+AudioSource.PlayClipAtPoint (ItemSoundClip, Camera.main.transform.position, ItemSoundVolume);
+ SpriteRenderer.GetComponent<Collider2D>().enabled = false;
+GetComponent<Animator>().enabled=false;
+ 
+		GetComponent<Rigidbody2D>().isKinematic = true;
+		
+		
+		// Requires an active object named "Zbio" carrying LineBio. Otherwise Find or GetComponent
+		// yields null and the next line throws.
+		GameObject bio= GameObject.Find("Zbio");
+		
+			LineBio linebio=bio.GetComponent<LineBio>();
+			linebio.contVidas--;
+			
+			
+			// Fires only on the step that reaches exactly 0, so further taps below zero do not
+			// re-trigger it.
+			if(linebio.contVidas==0)
+			{
+				linebio.camaraGameOver.SetActive(true); 
+				
+				linebio.Banner.SetActive(true);
+				
+			}
+			
+
+		MostrarPuntos();
+		 Destroy(gameObject, 0.8f);
+			
+			
+			
+    }
+	
+ 
+	
+	public void MostrarPuntos()
+	{
+		GameObject Puntos = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		
+		
+		// check for script on prefab
+		if(Puntos.GetComponent<TextOnSpotScript>() != null)
+		{
+			// set text settings
+			TextOnSpotScript txtScript = Puntos.GetComponent<TextOnSpotScript>();
+			txtScript.DisplayPoints = PuntosP;
+			txtScript.DisplayText = TextoP;
+		}
+		
+		// set text position
+		Puntos.transform.position = gameObject.transform.position;
+	}
+}

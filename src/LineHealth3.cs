@@ -1,0 +1,89 @@
+using UnityEngine;
+
+/// <summary>
+/// Counts hosts reaching the rescue zone. At 7 it enables Grana, and at 14 it ends the level as a
+/// win.
+/// </summary>
+public class LineHealth3 : MonoBehaviour
+{
+  public GameObject Gen1;
+  public GameObject Gen2;
+  public GameObject Gen3;
+  public GameObject Gen4;
+  public GameObject Gen5;
+  public GameObject Gen6;
+  public GameObject camaraGameOver;
+  public GameObject Banner;
+
+  public float ItemSoundVolume = 0.5f;
+  public AudioClip SoundTransport;
+  public AudioClip Tada;
+
+  public GameObject Grana;
+  public AudioClip SGrana;
+
+  private GameObject[] AllZombie; // matar a los objetos que quieras en el array que quieras
+	private GameObject[] AllHost;
+  int contSaves = 0;
+  void Start ()
+  {
+
+  }
+
+  void Update ()
+  {
+
+  }
+
+  void OnTriggerEnter2D(Collider2D col)
+  {
+    if (col.gameObject.tag == "Host")
+    {
+      contSaves++;
+      // Uses == so the sound and activation happen once, on the seventh save.
+      if (contSaves == 7)
+      {
+        AudioSource.PlayClipAtPoint(SGrana, Camera.main.transform.position,ItemSoundVolume);
+        Grana.SetActive(true);
+      }
+      if(contSaves >= 14)
+      {
+        // Clamped so the counter shown never goes past the target of 14.
+        contSaves = 14;
+        Destroy(Gen1);
+        Destroy(Gen2);
+        Destroy(Gen3);
+        Destroy(Gen4);
+        Destroy(Gen5);
+        Destroy(Gen6);
+        AllZombie = GameObject.FindGameObjectsWithTag("Enemy");
+        AllHost = GameObject.FindGameObjectsWithTag("Host");
+        // matar a los objetos que quieras en el array que quieras
+        for (int i = 0; i < AllZombie.Length; ++i)
+        {
+          Destroy(AllZombie[i]);
+        }
+        for (int i = 0; i < AllHost.Length; ++i)
+        {
+          Destroy(AllHost[i]);
+        }
+        // Posting AcabaPartida3 lets the score keeper save a new best before the final screen and
+        // sounds.
+        NotificationCenter.DefaultCenter().PostNotification(this, "AcabaPartida3");
+        camaraGameOver.SetActive(true);
+        AudioSource.PlayClipAtPoint(SoundTransport, Camera.main.transform.position,ItemSoundVolume);
+        AudioSource.PlayClipAtPoint(Tada, Camera.main.transform.position,ItemSoundVolume);
+        Banner.SetActive(true);
+      }
+      // Runs for every save, including the last one.
+      ActualizarMarcador();
+    }
+  }
+
+  void ActualizarMarcador()
+	{
+		GameObject camara = GameObject.Find("Camara");
+		Salvados marcador = camara.GetComponent<Salvados>();
+		marcador.Hsalvados.text = contSaves.ToString();
+	}
+}

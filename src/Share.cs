@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class Share : MonoBehaviour {
+	public string title;//in share popup dialog. this title is just a title of a dialog.
+	public string content; // this is the actual content to share//like share text//or url etc...
+	
+	//declare the java class to instantiate the share plugin class
+	private static AndroidJavaClass sharePluginClass;
+	
+	// Use this for initialization
+	void Start () {
+		
+		//instantiate the java class
+		sharePluginClass = new AndroidJavaClass("com.ari.tool.UnityAndroidTool");
+
+		
+	}
+	
+	void  OnMouseDown () { 
+		       CallShare(title, string.Empty, content+ string.Empty); //abstracted the method to one single method..Now you can use this for anywhere in your scripts and manipulate title and content only.
+	}
+
+	
+	//takes care of the share intents
+	public static void CallShare(string handline,string subject,string text)
+	{
+		
+		sharePluginClass.CallStatic("share",handline,subject,text);
+		
+	}
+
+}

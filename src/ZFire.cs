@@ -1,0 +1,83 @@
+using UnityEngine;
+
+public class ZFire : MonoBehaviour {
+	private GameObject[] AllZombie;
+	private GameObject[] AllHost;
+	private GameObject[] PartFire;
+	public Sprite dañoSprite;
+	public AudioClip fire;
+	public float ItemSoundVolume = 0.5f;
+	public int PuntosP;
+	public string TextoP;
+	
+	public int puntosGanados;
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	/// <summary>
+	/// Tapping the pick-up kills every object tagged Enemy at that moment. Each one must have an
+	/// Animator, SpriteRenderer, Rigidbody2D and BoxCollider2D, or this loop throws.
+	/// </summary>
+	void OnMouseDown(){
+		AllZombie = GameObject.FindGameObjectsWithTag ("Enemy");
+		PartFire = GameObject.FindGameObjectsWithTag ("fire");
+		for (int i = 0; i < AllZombie.Length; i++) {
+			AllZombie [i].GetComponent<Animator> ().enabled = false;
+			AllZombie [i].GetComponent<SpriteRenderer> ().sprite = dañoSprite;
+			AllZombie [i].GetComponent<Rigidbody2D> ().isKinematic = true;
+			// Disabling the collider stops a dying zombie from taking taps or triggers.
+			AllZombie [i].GetComponent<BoxCollider2D> ().enabled = false;
+			// Every "fire" particle system replays and the clip plays once per zombie, so the
+			// sounds stack with the enemy count.
+			for (int p = 0; p < PartFire.Length; p++) {
+				PartFire [p].GetComponent<ParticleSystem> ().Play ();
+				AudioSource.PlayClipAtPoint (fire, Camera.main.transform.position, ItemSoundVolume);
+			}
+			// This adds the loop index: three zombies add 0+1+2 = 3 to the inspector value.
+			puntosGanados = puntosGanados + i;
+			// The one-second delay keeps the damage sprite visible before removal.
+			Destroy (AllZombie[i],1);
+		}
+		// The same total is posted under every counter name, so a listener on any of them receives
+		// it.
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos2", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos3", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos4", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos5", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos6", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos7", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos8", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos9", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos10", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos11", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos12", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos13", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos14", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos15", puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntosS", puntosGanados);
+		MostrarPuntos();
+		// Inactive objects get no OnMouseDown, so the pick-up can't be used twice.
+		gameObject.SetActive (false);
+	}
+	/// <summary>
+	/// Shows the points popup at the pick-up's position. Instantiate throws if Resources has no
+	/// Prefabs/TextOnSpot2.
+	/// </summary>
+	public void MostrarPuntos()
+	{
+		var o = Instantiate(Resources.Load("Prefabs/TextOnSpot2")) as GameObject;
+
+		if(o.GetComponent<TextOnSpotScript2>() != null)
+		{
+			var scripto = o.GetComponent<TextOnSpotScript2>();
+			scripto.DisplayPoints = puntosGanados;
+			scripto.DisplayText = TextoP;
+		}
+		o.transform.position = gameObject.transform.position;
+	}
+}
