@@ -67,15 +67,15 @@ public class HItemsB : MonoBehaviour {
 		SpriteRenderer.sprite = dañoSprite;
 		// puntosGanados is -10 by default, so this subtracts. The floating text uses PuntosP
 		// instead.
-		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos", puntosGanados); //envia los puntos a sumar 
+		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntosB", puntosGanados); //envia los puntos a sumar 
 
 		AudioSource.PlayClipAtPoint(ItemSoundClip, Camera.main.transform.position, ItemSoundVolume);
 		SpriteRenderer.GetComponent<Collider2D> ().enabled = false; //desativa las colisiones
 		GetComponent<Animator> ().enabled = false; //desactiva animaciones
 		GetComponent<Rigidbody2D> ().isKinematic = true;
-		// Needs an active object named "Zbio" with a LineBio component, or this throws.
+		// Needs an active object named "Zbio" with a LineBioB component, or this throws.
 		GameObject hostBio = GameObject.Find ("Zbio");
-		LineBio camaraScript = hostBio.GetComponent<LineBio> ();
+		LineBioB camaraScript = hostBio.GetComponent<LineBioB> ();
 		camaraScript.contVidas -- ;
 		// Only the tap that lands exactly on 0 turns on the game-over camera and banner here.
 		if (camaraScript.contVidas == 0) {

@@ -78,7 +78,7 @@ GetComponent<Rigidbody2D>().isKinematic = true;
 		 SpriteRenderer.sprite=dañoSprite;
 		
 		// Posts -10 by default. PuntosP, not this value, is what the floating text shows.
-		NotificationCenter.DefaultCenter().PostNotification(this,"incrementarPuntos",puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this,"incrementarPuntosM",puntosGanados);
 AudioSource.PlayClipAtPoint (ItemSoundClip, Camera.main.transform.position, ItemSoundVolume);
  SpriteRenderer.GetComponent<Collider2D>().enabled = false;
 GetComponent<Animator>().enabled=false;
@@ -86,11 +86,11 @@ GetComponent<Animator>().enabled=false;
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		
 		
-		// Requires an active object named "Zbio" carrying LineBio. Otherwise Find or GetComponent
+		// Requires an active object named "Zbio" carrying LineBioM. Otherwise Find or GetComponent
 		// yields null and the next line throws.
 		GameObject bio= GameObject.Find("Zbio");
 		
-			LineBio linebio=bio.GetComponent<LineBio>();
+			LineBioM linebio=bio.GetComponent<LineBioM>();
 			linebio.contVidas--;
 			
 			

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Hostage. A tap costs puntosGanados (default -10) through "incrementarPuntos" and one life on the
-/// "Zbio" LineBio. Touching "Zrescue" removes it as saved.
+/// Hostage. A tap costs puntosGanados (default -10) through "incrementarPuntosM2" and one life on the
+/// "Zbio2" LineBioM2. Touching "Zrescue" removes it as saved.
 /// </summary>
 public class HItemsM2 : MonoBehaviour {
 
@@ -71,7 +71,7 @@ public class HItemsM2 : MonoBehaviour {
 
 		SpriteRenderer.sprite = dañoSprite;
 		
-		NotificationCenter.DefaultCenter().PostNotification(this,"incrementarPuntos",puntosGanados);
+		NotificationCenter.DefaultCenter().PostNotification(this,"incrementarPuntosM2",puntosGanados);
 
 		AudioSource.PlayClipAtPoint(ItemSoundClip, Camera.main.transform.position, ItemSoundVolume);
 
@@ -79,9 +79,9 @@ public class HItemsM2 : MonoBehaviour {
 		this.GetComponent<Animator>().enabled=false;	
 		this.GetComponent<Rigidbody2D>().isKinematic = true;
 
-		// This needs an object named exactly "Zbio" with a LineBio.
-		GameObject Bio = GameObject.Find("Zbio");
-		LineBio LineBio = Bio.GetComponent<LineBio>();
+		// This needs an object named exactly "Zbio2" with a LineBioM2.
+		GameObject Bio = GameObject.Find("Zbio2");
+		LineBioM2 LineBio = Bio.GetComponent<LineBioM2>();
 		LineBio.contVidas--;
 				// Only the tap that brings the count to exactly 0 opens game over from here.
 				if(LineBio.contVidas==0){
