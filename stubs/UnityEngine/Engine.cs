@@ -282,7 +282,7 @@ namespace UnityEngine
 		{
 			for (Type t = from.GetType(); t != typeof(Object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(Methods))
-					if (!f.IsNotSerialized && (f.IsPublic || t.Assembly == typeof(Object).Assembly))
+					if (!f.IsDefined(typeof(NonSerializedAttribute)) && (f.IsPublic || t.Assembly == typeof(Object).Assembly))
 						f.SetValue(to, Remap(f.GetValue(from), map));
 		}
 
