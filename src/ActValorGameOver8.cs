@@ -34,7 +34,7 @@ public GameObject StarY2;
 			
 		}
 				
-		// One star at 430, two at 450, three only above 460, e.g. 455 shows two. Stars are only
+		// One star at 430, two at 450, three from 460, e.g. 455 shows two. Stars are only
 		// switched on here.
 		if (int.Parse(totalPieza.text) >= 430 ) {
 			StarY.SetActive (true);
@@ -44,7 +44,7 @@ public GameObject StarY2;
 			StarY1.SetActive (true);
 		}
 		
-		if (int.Parse(totalPieza.text) > 460 ) {
+		if (int.Parse(totalPieza.text) >= 460 ) {
 			StarY.SetActive (true);
 			StarY1.SetActive (true);
 			StarY2.SetActive (true);

@@ -10,7 +10,7 @@ public class ActValorGameOverM2 : MonoBehaviour {
 
 	public TextMesh record;
 	
-	public PuntuacionB puntuacionB;
+	public PuntuacionM2 puntuacionB;
 
 	public GameObject MedallaBronce;
 	public GameObject MedallaPlata;

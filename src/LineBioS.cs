@@ -120,13 +120,13 @@ public class LineBioS : MonoBehaviour {
 
 
 	/// <summary>
-	/// Posts AcabaPartidaB and shows the game-over view and banner.
+	/// Posts AcabaPartidaS and shows the game-over view and banner.
 	/// </summary>
 	public void GameOver()
 	{
 		
 		
-		NotificationCenter.DefaultCenter().PostNotification(this, "AcabaPartidaB");
+		NotificationCenter.DefaultCenter().PostNotification(this, "AcabaPartidaS");
 		camaraGameOver.SetActive(true);
 		Banner.SetActive(true);
 		

@@ -62,7 +62,7 @@ public class LineHealthM : MonoBehaviour {
 				for ( int i = 0; i < AllHost.Length; i++)
 				Destroy (AllHost[i]);
 				
-				NotificationCenter.DefaultCenter().PostNotification(this, "AcabaPartidaB");
+				NotificationCenter.DefaultCenter().PostNotification(this, "AcabaPartidaM");
 				
 				camaraGameOver.SetActive(true);
 				

@@ -60,7 +60,7 @@ public class LineHealthS : MonoBehaviour {
 					Destroy(AllHost[i]);
 					
 				}	
-				NotificationCenter.DefaultCenter().PostNotification(this, "AcabaPartidaB");
+				NotificationCenter.DefaultCenter().PostNotification(this, "AcabaPartidaS");
 				camaraGameOver.SetActive(true);
 				AudioSource.PlayClipAtPoint(SoundTransport, Camera.main.transform.position, ItemSoundVolume);
 				AudioSource.PlayClipAtPoint(Tada, Camera.main.transform.position, ItemSoundVolume);
