@@ -196,7 +196,7 @@ public static class Escenas
 		return boton.AddComponent<T>();
 	}
 
-	static GameObject Popup<T>(string nombre) where T : Component
+	public static GameObject Popup<T>(string nombre) where T : Component
 	{
 		GameObject popup = Engine.Prefab(nombre);
 		T script = popup.AddComponent<T>();
