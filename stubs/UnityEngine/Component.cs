@@ -41,14 +41,8 @@ namespace UnityEngine
 		public Vector3 localPosition;
 		public Quaternion rotation = Quaternion.identity;
 
-		public Transform parent
-		{
-			get => parentTransform;
-			set => SetParent(value);
-		}
+		public Transform parent => parentTransform;
 		public Transform root => parentTransform == null ? this : parentTransform.root;
-		public int childCount => children.Count;
-		public Transform GetChild(int index) => children[index];
 
 		public Vector3 position
 		{

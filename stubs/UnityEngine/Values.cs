@@ -71,7 +71,7 @@ namespace UnityEngine
 
 	public enum Space { World, Self }
 	public enum KeyCode { None, Escape }
-	public enum RuntimePlatform { WindowsEditor, LinuxEditor, Android }
+	public enum RuntimePlatform { LinuxEditor, Android }
 
 	[AttributeUsage(AttributeTargets.Field)]
 	public class TooltipAttribute : Attribute
