@@ -173,7 +173,7 @@ public static class Escenas
 	// Sets a field by name, as Unity's scene files do.
 	public static void Asignar(object componente, string campo, object valor) => componente.GetType().GetField(campo).SetValue(componente, valor);
 
-	static void Camara()
+	public static void Camara()
 	{
 		GameObject camara = Objeto("Main Camera");
 		camara.tag = "MainCamera";

@@ -123,7 +123,7 @@ public class JuegoTests : Prueba
 	{
 		Nivel nivel = new Nivel("2");
 		EstadoJuego.estadojuego.puntuacionMaxima2 = 100;
-		Nivel.Poner(nivel.zombie.GetComponent<ZItems2>(), "puntosGanados", 180);
+		Escenas.Asignar(nivel.zombie.GetComponent<ZItems2>(), "puntosGanados", 180);
 		Engine.Frame();
 		Engine.Tap(nivel.Nuevo(nivel.zombie));
 		// Lives run out on hostages: the screen shows without the round's end being posted.
@@ -154,7 +154,7 @@ public class JuegoTests : Prueba
 				Escenas.Asignar(pantalla, medalla, Escenas.Objeto(medalla + "M2", camara.transform));
 			camara.SetActive(false);
 		});
-		Nivel.Poner(nivel.zombie.GetComponent<ZItemsB>(), "puntosGanados", 120);
+		Escenas.Asignar(nivel.zombie.GetComponent<ZItemsB>(), "puntosGanados", 120);
 		Engine.Frame();
 		Engine.Tap(nivel.Nuevo(nivel.zombie));
 		for (int i = 0; i < 10; i++) Engine.Touch(nivel.Nuevo(nivel.rehen), nivel.rescate);

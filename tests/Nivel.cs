@@ -29,7 +29,7 @@ public class Nivel
 		campoRecord = m2 ? "record2" : "record";
 		// The splash would have done it.
 		GooglePlayGames.PlayGamesPlatform.Activate();
-		Engine.Build(() => Construir(m2 ? "PuntuacionM" : k == "M" ? "PuntuacionM" : "Puntuacion" + k,
+		Engine.Build(() => Construir(m2 || k == "M" ? "PuntuacionM" : "Puntuacion" + k,
 			m2 ? "ActValorGameOverM" : "ActValorGameOver" + k, m2 ? "Zbio2" : "Zbio"));
 	}
 
@@ -38,8 +38,6 @@ public class Nivel
 	public int Vidas => (int)lineBio.GetType().GetField("contVidas").GetValue(lineBio);
 	public string Texto(string campo) => todos.First(g => g.name == campo).GetComponent<TextMesh>().text;
 	public bool Activo(string nombre) => todos.First(g => g.name == nombre).activeSelf;
-
-	public static void Poner(object componente, string campo, object valor) => componente.GetType().GetField(campo).SetValue(componente, valor);
 
 	public GameObject Nuevo(GameObject prefab)
 	{
@@ -50,8 +48,7 @@ public class Nivel
 
 	void Construir(string tipoPuntuacion, string tipoPantalla, string nombreZbio)
 	{
-		Crear("Main Camera").AddComponent<Camera>();
-		todos[0].tag = "MainCamera";
+		Escenas.Camara();
 		Escenas.RegistrarPrefabs();
 		Crear("Estado").AddComponent<EstadoJuego>();
 		Crear("Camara").AddComponent<Salvados>();

@@ -33,7 +33,7 @@ public class NivelesTests : Prueba
 	{
 		Nivel nivel = new Nivel(k);
 		bool rehenes = nivel.lineBio != null && k != "S";
-		Nivel.Poner(nivel.zombie.GetComponents<MonoBehaviour>()[0], "puntosGanados", puntos + (rehenes ? 10 : 0));
+		Escenas.Asignar(nivel.zombie.GetComponents<MonoBehaviour>()[0], "puntosGanados", puntos + (rehenes ? 10 : 0));
 		Engine.Frame();
 		Engine.Tap(nivel.intro);
 		GameObject zombie = GameObject.FindGameObjectWithTag(nivel.tagEnemigo);

@@ -31,7 +31,7 @@ public class ObjetosTests : Prueba
 			GameObject objeto = Escenas.Objeto("Poder");
 			objeto.AddComponent<BoxCollider2D>();
 			poder = objeto.AddComponent(Nivel.Tipo(clase));
-			Nivel.Poner(poder, "puntosGanados", 20);
+			Escenas.Asignar(poder, "puntosGanados", 20);
 			GameObject efecto = Escenas.Objeto("Efecto");
 			efecto.tag = particulas;
 			efecto.AddComponent<ParticleSystem>();
@@ -52,8 +52,8 @@ public class ObjetosTests : Prueba
 	public void LaSangreSeDesvaneceYSeVa()
 	{
 		Nivel nivel = new Nivel("2");
-		Nivel.Poner(nivel.zombie.GetComponent<ZItems2>().sangre.GetComponent<ZBlood>(), "velocidad", 2f);
-		Nivel.Poner(nivel.zombie.GetComponent<ZItems2>(), "alpha", 1f);
+		Escenas.Asignar(nivel.zombie.GetComponent<ZItems2>().sangre.GetComponent<ZBlood>(), "velocidad", 2f);
+		Escenas.Asignar(nivel.zombie.GetComponent<ZItems2>(), "alpha", 1f);
 		Engine.Tap(nivel.Nuevo(nivel.zombie));
 		GameObject sangre = Buscar("sangre(Clone)");
 		Engine.Run(0.26f);
@@ -75,8 +75,8 @@ public class ObjetosTests : Prueba
 		GameObject prefab = (GameObject)typeof(Escenas).GetMethod("Popup").MakeGenericMethod(script).Invoke(null, new object[] { "Popup" });
 		Nivel nivel = new Nivel("2");
 		GameObject popup = nivel.Nuevo(prefab);
-		Nivel.Poner(popup.GetComponent(script), "DisplayPoints", puntos);
-		Nivel.Poner(popup.GetComponent(script), "DisplayText", "Ups");
+		Escenas.Asignar(popup.GetComponent(script), "DisplayPoints", puntos);
+		Escenas.Asignar(popup.GetComponent(script), "DisplayText", "Ups");
 		Engine.Run(0.5f);
 		Assert.Equal(esperado, popup.GetComponentInChildren<Text>().text);
 		Assert.InRange(popup.transform.position.y, 0.5f, 0.55f);
@@ -163,9 +163,7 @@ public class ObjetosTests : Prueba
 		Material material = null;
 		Engine.Build(() =>
 		{
-			GameObject camara = Escenas.Objeto("Main Camera");
-			camara.tag = "MainCamera";
-			camara.AddComponent<Camera>().transform.position = new Vector3(0f, 0f, -10f);
+			Escenas.Camara();
 			Escenas.Objeto("Tirador").AddComponent<Disparo>().transform.position = new Vector3(0f, -4f, 0f);
 			GameObject globo = Escenas.Objeto("Globo");
 			globo.tag = "Enemy";

@@ -37,7 +37,7 @@ public class SocialTests : Prueba
 		Nivel nivel = new Nivel("B");
 		Escenas.Objeto("PuntuacionM2").AddComponent<PuntuacionM2>().marcador = new GameObject().AddComponent<TextMesh>();
 		Social.localUser.Authenticate(exito => { });
-		Nivel.Poner(nivel.zombie.GetComponent<ZItemsB>(), "puntosGanados", 750);
+		Escenas.Asignar(nivel.zombie.GetComponent<ZItemsB>(), "puntosGanados", 750);
 		Engine.Frame();
 		Engine.Tap(nivel.intro);
 		Engine.Tap(GameObject.FindGameObjectWithTag("Enemy"));
