@@ -40,6 +40,7 @@ public class Puntuacion : MonoBehaviour {
 		else if( puntuacion <0 ){
 			// A negative total is set to zero.
 			puntuacion = 0;
+			ActualizarMarcador();
 		}
 		
 		

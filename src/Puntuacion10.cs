@@ -36,6 +36,7 @@ public class Puntuacion10 : MonoBehaviour {
         {
             // Totals below zero reset to 0.
             puntuacion10 = 0;
+            ActualizarMarcador();
         }
     }
 

@@ -33,6 +33,7 @@ public class Puntuacion11 : MonoBehaviour {
 		} else if (puntuacion11 < 0) {
 			// Totals below zero are clamped to zero.
 			puntuacion11 = 0;
+			ActualizarMarcador();
 		}
 	} 
 

@@ -37,6 +37,7 @@ public class Puntuacion12 : MonoBehaviour {
 		{
 			// Totals below zero are clamped to zero.
 			puntuacion12 = 0;
+			ActualizarMarcador();
 		}
 	} 
 

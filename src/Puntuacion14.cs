@@ -43,8 +43,10 @@ public class Puntuacion14 : MonoBehaviour {
 		if(puntuacion14 >= 0)
 			ActualizarMarcador();
 		// A negative total is reset to 0, so the score never falls below zero.
-		if(puntuacion14 < 0)
+		if(puntuacion14 < 0){
 			puntuacion14 = 0;
+			ActualizarMarcador();
+		}
 		
 	}
 	

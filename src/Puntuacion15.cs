@@ -43,8 +43,10 @@ public class Puntuacion15 : MonoBehaviour {
 		if(puntuacion15 >= 0)
 			ActualizarMarcador();
 		// A negative total, such as after civilian penalties, is reset to 0.
-		if(puntuacion15 < 0)
+		if(puntuacion15 < 0){
 			puntuacion15 = 0;
+			ActualizarMarcador();
+		}
 		
 	}
 	

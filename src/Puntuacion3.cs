@@ -46,6 +46,7 @@ public class Puntuacion3 : MonoBehaviour
     {
         // A total below zero is reset to 0.
         puntuacion3 = 0;
+        ActualizarMarcador();
     }
   }
 

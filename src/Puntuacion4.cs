@@ -45,6 +45,7 @@ public class Puntuacion4 : MonoBehaviour
     {
         // A total below zero is reset to 0.
         puntuacion4 = 0;
+        ActualizarMarcador();
     }
   }
 

@@ -35,11 +35,12 @@ public class Puntuacion9 : MonoBehaviour
 		int puntos = (int)notificacion.data; 
 		puntuacion9 += puntos;
 		
-		// A negative total resets to 0 without redrawing the board.
+		// A negative total resets to 0 and redraws the board.
 		if (puntuacion9 >= 0 ) {
 			ActualizarMarcador (); 
 		} else if (puntuacion9 < 0) {
 			puntuacion9 = 0;
+			ActualizarMarcador();
 		}
 		
 	}

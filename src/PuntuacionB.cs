@@ -42,6 +42,7 @@ public class PuntuacionB : MonoBehaviour
 			ActualizarMarcador (); 
 		} else if (puntuacionB < 0) {
 			puntuacionB = 0;
+			ActualizarMarcador();
 		}
 		
 	}

@@ -64,12 +64,13 @@ public class PuntuacionM : MonoBehaviour
 		// every change.
 		puntuacionM += puntos;
 		
-		// A negative total is clamped to zero. Non-negative totals refresh both labels.
+		// A negative total is clamped to zero. Every total refreshes both labels.
 		if (puntuacionM >= 0)
 			ActualizarMarcador();
 		else{
 			if (puntuacionM < 0)
 			puntuacionM=0;
+			ActualizarMarcador();
 			
 		}
 		
@@ -84,6 +85,7 @@ public class PuntuacionM : MonoBehaviour
 		else{
 			if (puntuacionM2 < 0)
 			puntuacionM2=0;
+			ActualizarMarcador();
 			
 		}
 		

@@ -40,13 +40,14 @@ public class PuntuacionM2 : MonoBehaviour {
 		int cuanto = (int)notificacion.data;
 		puntuacionB += cuanto;
 		
-		// Only a non-negative total refreshes marcador. A negative total is reset to 0.
+		// A negative total is reset to 0. Every total refreshes marcador.
 		if(puntuacionB >= 0 ){
 			ActualizarMarcador();
 		}
 		else if(puntuacionB<0)
 		{
 			puntuacionB = 0;
+			ActualizarMarcador();
 		}			
 	}
 

@@ -39,6 +39,7 @@ public class PuntuacionS : MonoBehaviour {
 		else if( puntuacionS <0 ){
 			// A negative total is set to zero.
 			puntuacionS = 0;
+			ActualizarMarcador();
 		}
 		
 		

@@ -84,18 +84,31 @@ public class ObjetosTests : Prueba
 		Assert.True(popup == null);
 	}
 
-	// A total below zero becomes zero; the score reads back what was added.
+	// A total below zero becomes zero, on the marcador too; the score reads back what was added.
 	[Theory]
 	[InlineData("2")]
+	[InlineData("3")]
+	[InlineData("B")]
+	[InlineData("M")]
 	[InlineData("M2")]
+	[InlineData("S")]
 	public void LaPuntuacionNoBajaDeCeroYDevuelveLoSumado(string k)
 	{
 		Nivel nivel = new Nivel(k);
 		Engine.Frame();
-		Engine.Tap(nivel.Nuevo(nivel.rehen));
+		Engine.Tap(nivel.Nuevo(nivel.zombie));
+		int porZombie = nivel.Puntos;
+		for (int i = 0; i < 2; i++)
+		{
+			// S has no hostage to tap; a character worth less than nothing takes its place.
+			GameObject malo = nivel.Nuevo(k == "S" ? nivel.zombie : nivel.rehen);
+			if (k == "S") malo.GetComponent<ZItemsS>().puntosGanados = -10;
+			Engine.Tap(malo);
+		}
 		Assert.Equal(0, nivel.Puntos);
+		Assert.Equal("0", nivel.Texto(k == "M2" ? "marcador2" : "marcador"));
 		for (int i = 0; i < 3; i++) Engine.Tap(nivel.Nuevo(nivel.zombie));
-		Assert.Equal(15, nivel.Puntos);
+		Assert.Equal(3 * porZombie, nivel.Puntos);
 	}
 
 	[Fact]
