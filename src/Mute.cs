@@ -13,6 +13,7 @@ public class Mute : MonoBehaviour {
       if (cont == 1) 
        {
            mute.GetComponent<Renderer>().material.color = Color.black;
+           AudioListener.pause = true;
        } else if (cont == 2) 
        {
            mute.GetComponent<Renderer>().material.color = Color.white;

@@ -112,6 +112,7 @@ public class MenuTests : Prueba
 		Reiniciar();
 		Arrancar();
 		Assert.Equal(Color.black, De<SpriteRenderer>("Mute").material.color);
+		Assert.True(AudioListener.pause);
 		Engine.Tap(Buscar("Mute"));
 		Assert.False(AudioListener.pause);
 		Assert.Equal(Color.white, De<SpriteRenderer>("Mute").material.color);
