@@ -63,8 +63,8 @@ public class ZFireB : MonoBehaviour {
 		
 		Destroy(AllZombie[i], 1f);
 				
-						// Adds the index, not 1. With four zombies the total grows by 0+1+2+3 = 6.
-						puntosGanados += i;
+						// One point per zombie: with four zombies the total grows by 4.
+						puntosGanados += 1;
 						
 			
 			 

@@ -39,8 +39,8 @@ public class ZGranade : MonoBehaviour {
 				PartGrana [p].GetComponent<ParticleSystem> ().Play ();
 				AudioSource.PlayClipAtPoint (grana, Camera.main.transform.position, ItemSoundVolume);
 			}
-			// This adds the loop index: four zombies add 0+1+2+3 = 6 to the inspector value.
-			puntosGanados = puntosGanados + i;
+			// One point per zombie: four zombies add 4 to the inspector value.
+			puntosGanados = puntosGanados + 1;
 			// The one-second delay keeps the damage sprite visible before removal.
 			Destroy (AllZombie[i],1);
 		}

@@ -63,8 +63,8 @@ public class ZGranadeB : MonoBehaviour {
 			
 		
 		
-						// Adds the index: five zombies add 0+1+2+3+4 = 10.
-						puntosGanados += i;
+						// One point per zombie: five zombies add 5.
+						puntosGanados += 1;
 						Destroy(AllZombie[i], 1f);
 						
 						

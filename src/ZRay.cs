@@ -36,8 +36,8 @@ public class ZRay : MonoBehaviour {
 				PartRay [p].GetComponent<ParticleSystem> ().Play ();
 				AudioSource.PlayClipAtPoint (ray, Camera.main.transform.position, ItemSoundVolume);
 			}
-			// This adds the loop index: three zombies add 0+1+2 = 3 to the inspector value.
-			puntosGanados = puntosGanados + i;
+			// One point per zombie: three zombies add 3 to the inspector value.
+			puntosGanados = puntosGanados + 1;
 			// The one-second delay keeps the damage sprite visible before removal.
 			Destroy (AllZombie[i],1);
 		}

@@ -57,8 +57,8 @@ public class ZRayB : MonoBehaviour {
 			
 		
 		
-						// Adds the loop index: three zombies add 0+1+2 = 3.
-						puntosGanados += i;
+						// One point per zombie: three zombies add 3.
+						puntosGanados += 1;
 						Destroy(AllZombie[i], 1f);
 						
 			

@@ -6,16 +6,15 @@ using Xunit;
 
 public class ObjetosTests : Prueba
 {
-	// Each power-up kills every enemy of its tag, plays its particles, adds its points (20 and,
-	// for two enemies, the loop index or one per enemy; ZGranadeM2 starts from 1) and switches
-	// itself off.
+	// Each power-up kills every enemy of its tag, plays its particles, adds its points (20 and
+	// one per enemy; ZGranadeM2 starts from 1) and switches itself off.
 	[Theory]
-	[InlineData("ZFire", "2", "fire", 21, true)]
-	[InlineData("ZGranade", "", "grana", 21, true)]
-	[InlineData("ZRay", "S", "ray", 21, true)]
-	[InlineData("ZFireB", "B", "fire", 21, true)]
-	[InlineData("ZGranadeB", "B", "grana", 21, true)]
-	[InlineData("ZRayB", "B", "ray", 21, true)]
+	[InlineData("ZFire", "2", "fire", 22, true)]
+	[InlineData("ZGranade", "", "grana", 22, true)]
+	[InlineData("ZRay", "S", "ray", 22, true)]
+	[InlineData("ZFireB", "B", "fire", 22, true)]
+	[InlineData("ZGranadeB", "B", "grana", 22, true)]
+	[InlineData("ZRayB", "B", "ray", 22, true)]
 	[InlineData("ZFireM", "M", "fire", 22, false)]
 	[InlineData("ZGranadeM", "M", "grana", 22, false)]
 	[InlineData("ZRayM", "M", "ray", 22, false)]
