@@ -29,14 +29,15 @@ public class ActValorGameOverB : MonoBehaviour {
 
 	/// <summary>
 	/// Runs each time this object is switched on. Medals follow the saved best, not this run. Each
-	/// higher tier switches the lower ones off, so a best of 750 leaves only gold. Below 500 no
-	/// medal is changed.
+	/// higher tier switches the lower ones off, so a best of 750 leaves only gold. Below 500, or
+	/// without a game state, no medal is changed.
 	/// </summary>
 	void OnEnable (){
 		totalPieza.text = puntuacionB.puntuacionB.ToString();
 		if (EstadoJuego.estadojuego != null) { //solo muestra el record si ya existe el estado del juego
 			record.text = EstadoJuego.estadojuego.puntuacionMaximaB.ToString();
 		}
+		if (EstadoJuego.estadojuego == null) return; //sin estado del juego no hay medallas
 //if para hacer que las medallas se vayan actualizando conforme se ejecuta el programa
 		if (EstadoJuego.estadojuego.puntuacionMaximaB >= 500) {
 			MedallaBronce.SetActive(true);

@@ -44,8 +44,9 @@ public class ActValorGameOverM2 : MonoBehaviour {
 
 		}
 
-		// These checks use EstadoJuego.estadojuego outside the null check above, so it must be set
-		// by now. The thresholds ascend, and each match hides the lower medals. A record of 120
+		// Without a game state no medal is changed.
+		if (EstadoJuego.estadojuego == null) return;
+		// The thresholds ascend, and each match hides the lower medals. A record of 120
 		// leaves only Platino active; below 25 none is activated.
 		if(EstadoJuego.estadojuego.puntuacionMaximaB >= 25) {
 			MedallaBronce.SetActive(true);

@@ -19,9 +19,8 @@ public class BackAndroid : MonoBehaviour {
 		if (Input.GetKeyUp(KeyCode.Escape))
 
 		{						
-				// The scene load is requested before the Exit check, so when the name is "Exit"
-				// Quit follows that request.
-				Application.LoadLevel  (nombreEscenaCargar);
+				// "Exit" is no scene: it quits instead of loading.
+				if(nombreEscenaCargar != "Exit") Application.LoadLevel  (nombreEscenaCargar);
 			
 			if(nombreEscenaCargar == "Exit"){
 			

@@ -164,6 +164,12 @@ public class JuegoTests : Prueba
 		Assert.Equal("120", Texto("RecordM2"));
 		Assert.NotNull(Buscar("MedallaPlatinoM2"));
 		Assert.Null(Buscar("MedallaOroM2"));
+
+		// Without a game state, B's and M2's screens still show the run's score.
+		EstadoJuego.estadojuego = null;
+		foreach (GameObject p in new[] { pantalla.gameObject, nivel.pantalla }) { p.SetActive(false); p.SetActive(true); }
+		Assert.Equal("120", Texto("TotalM2"));
+		Assert.Equal("120", nivel.Texto("totalPieza"));
 	}
 
 	[Fact]
