@@ -36,8 +36,7 @@ public class ActValorGameOverB : MonoBehaviour {
 		totalPieza.text = puntuacionB.puntuacionB.ToString();
 		if (EstadoJuego.estadojuego != null) { //solo muestra el record si ya existe el estado del juego
 			record.text = EstadoJuego.estadojuego.puntuacionMaximaB.ToString();
-		}
-		if (EstadoJuego.estadojuego == null) return; //sin estado del juego no hay medallas
+		} else return; //sin estado del juego no hay medallas
 //if para hacer que las medallas se vayan actualizando conforme se ejecuta el programa
 		if (EstadoJuego.estadojuego.puntuacionMaximaB >= 500) {
 			MedallaBronce.SetActive(true);

@@ -43,9 +43,8 @@ public class ActValorGameOverM2 : MonoBehaviour {
 			record.text = EstadoJuego.estadojuego.puntuacionMaximaB.ToString(); // utilizamos la variable record, para mostrar la puntuacion record del usuario almacenada en la variable persistente de estado del juego
 
 		}
+		else return; // without a game state no medal is changed
 
-		// Without a game state no medal is changed.
-		if (EstadoJuego.estadojuego == null) return;
 		// The thresholds ascend, and each match hides the lower medals. A record of 120
 		// leaves only Platino active; below 25 none is activated.
 		if(EstadoJuego.estadojuego.puntuacionMaximaB >= 25) {
