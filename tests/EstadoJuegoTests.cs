@@ -3,13 +3,6 @@ using Xunit;
 
 public class EstadoJuegoTests : Prueba
 {
-	// Ends the round of level 1 as LineHealth does on the tenth rescue.
-	static void Rescatar(int rehenes)
-	{
-		for (int i = 0; i < rehenes; i++)
-			Engine.Touch((GameObject)Object.Instantiate(De<ZombieGen>("ZombieGen").obj[3]), Buscar("Zrescue"));
-	}
-
 	[Fact]
 	public void AlAcabarSeGuardaSoloUnaPuntuacionMayor()
 	{

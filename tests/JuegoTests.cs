@@ -79,13 +79,12 @@ public class JuegoTests : Prueba
 	{
 		JugarNivel1();
 		Engine.Tap(Aparecer("Enemy"));
-		GameObject rehen = De<ZombieGen>("ZombieGen").obj[3];
-		for (int i = 1; i <= 4; i++) Engine.Touch((GameObject)Object.Instantiate(rehen), Buscar("Zrescue"));
+		Rescatar(4);
 		Assert.Null(Buscar("Grana"));
-		Engine.Touch((GameObject)Object.Instantiate(rehen), Buscar("Zrescue"));
+		Rescatar(1);
 		Assert.NotNull(Buscar("Grana"));
 		Assert.Equal("5", Texto("Salvados"));
-		for (int i = 6; i <= 10; i++) Engine.Touch((GameObject)Object.Instantiate(rehen), Buscar("Zrescue"));
+		Rescatar(5);
 		Engine.Frame();
 		Assert.Equal("10", Texto("Salvados"));
 		Assert.Null(Buscar("ZombieGen"));

@@ -54,6 +54,13 @@ public abstract class Prueba : IDisposable
 		Engine.Tap(Buscar("Intro"));
 	}
 
+	// Level 1's hostages reach the rescue line; the tenth ends the round.
+	protected static void Rescatar(int rehenes)
+	{
+		for (int i = 0; i < rehenes; i++)
+			Engine.Touch((GameObject)UnityEngine.Object.Instantiate(De<ZombieGen>("ZombieGen").obj[3]), Buscar("Zrescue"));
+	}
+
 	protected static GameObject Aparecer(string tag)
 	{
 		for (int i = 0; i < 500 && GameObject.FindGameObjectWithTag(tag) == null; i++) Engine.Frame();
