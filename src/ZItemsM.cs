@@ -83,6 +83,7 @@ public class ZItemsM : MonoBehaviour {
 		SpriteRenderer.GetComponent<Collider2D>().enabled = false;
 		this.GetComponent<Animator>().enabled = false;	
 		
+		MostrarPuntos();
 		Destroy(gameObject, 0.8f);
 		}
 

@@ -81,6 +81,7 @@ public class ZItemsM2 : MonoBehaviour {
 		SpriteRenderer.GetComponent<Collider2D>().enabled = false;
 		this.GetComponent<Animator>().enabled = false;	
 		
+		MostrarPuntos();
 		Destroy(gameObject, 0.8f);
 	}
 	

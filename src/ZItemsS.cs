@@ -75,6 +75,7 @@ public class ZItemsS : MonoBehaviour {
 			// With the collider off, another tap can't score again before destruction.
 			SpriteRenderer.GetComponent<Collider2D>().enabled = false;
 			GetComponent<Animator>().enabled = false;
+			MostrarPuntos();
 			Destroy(gameObject,0.8f);
 			
 			

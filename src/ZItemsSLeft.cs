@@ -88,6 +88,7 @@ public class ZItemsSLeft : MonoBehaviour {
 		transform.Translate(Vector3.zero);
 		// Clearing stop halts the drift during the 0.8 s before destruction.
 		stop = false;
+		MostrarPuntos();
 		Destroy(gameObject,0.8f);
 		
 		
