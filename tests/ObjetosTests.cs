@@ -87,6 +87,8 @@ public class ObjetosTests : Prueba
 	[Theory]
 	[InlineData("2")]
 	[InlineData("3")]
+	[InlineData("4")]
+	[InlineData("9")]
 	[InlineData("B")]
 	[InlineData("M")]
 	[InlineData("M2")]
