@@ -76,7 +76,7 @@ public class Nivel
 		pantalla.SetActive(false);
 		zbio = Crear(nombreZbio);
 		zbio.AddComponent<BoxCollider2D>();
-		if (Tipo(k == "4" ? "LineBio4" : "LineBio" + k) is Type tipoBio) lineBio = zbio.AddComponent(tipoBio);
+		if (Tipo("LineBio" + k) is Type tipoBio) lineBio = zbio.AddComponent(tipoBio);
 		rescate = Crear("Zrescue");
 		rescate.AddComponent<BoxCollider2D>();
 		rescate.AddComponent(Tipo("LineHealth" + k));
