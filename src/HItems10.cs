@@ -58,10 +58,10 @@ public class HItems10 : MonoBehaviour {
 
     void OnMouseDown()
     {
-        GameObject newBlood = null;
-        newBlood = Instantiate(sangre, new Vector2(transform.position.x,
+        GameObject sangreInstance = null;
+        sangreInstance = Instantiate(sangre, new Vector2(transform.position.x,
                                                   transform.position.y), transform.rotation) as GameObject;
-            newBlood.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+            sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
             
             SpriteRenderer.sprite = dañoSprite;
             // puntosGanados defaults to -10, so a tap subtracts points.

@@ -66,10 +66,10 @@ public class HItems11 : MonoBehaviour
 
       void OnMouseDown()
     {
-        GameObject sangreObject = null;
-        sangreObject = (GameObject)Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+        GameObject sangreInstance = null;
+        sangreInstance = (GameObject)Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation);
         /*change the color*/
-        sangreObject.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+        sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
         /*Fin color*/
         SpriteRenderer.sprite = dañoSprite;
         // A negative puntosGanados lowers the score through the "incrementarPuntos11" listener.

@@ -63,9 +63,9 @@ public class HItems13 : MonoBehaviour {
 	
 	
 	void OnMouseDown (){	
-		GameObject tmp = null;
-		tmp = Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
-		tmp.GetComponent<ZBlood>().SetColor(red,green,blue,alpha);
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+		sangreInstance.GetComponent<ZBlood>().SetColor(red,green,blue,alpha);
 		SpriteRenderer.sprite = dañoSprite;
 		
 		// Puntuacion13 clamps the result at 0, so the penalty can't push the score negative.

@@ -61,9 +61,9 @@ public class HItems14 : MonoBehaviour {
 	
 	
 	void OnMouseDown (){	
-		GameObject tmp = null;
-		tmp = Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
-		tmp.GetComponent<ZBlood>().SetColor(red,green,blue,alpha);
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+		sangreInstance.GetComponent<ZBlood>().SetColor(red,green,blue,alpha);
 		SpriteRenderer.sprite = dañoSprite;
 		
 		// The penalty is negative by default. PuntosP only sets the popup number.

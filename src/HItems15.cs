@@ -79,10 +79,10 @@ public class HItems15 : MonoBehaviour {
 	void OnMouseDown()
 	{
 		
-		GameObject newObj = null;
-		newObj = Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
 	
-		newObj.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+		sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
 		
 		SpriteRenderer.sprite = dañoSprite;
 		

@@ -66,9 +66,9 @@ public class HItems3 : MonoBehaviour
 	void OnMouseDown()		
 	{
 
-		GameObject sang = null;
-		sang = Instantiate(sangre,new Vector2(transform.position.x, transform.position.y),transform.rotation) as GameObject;
-		sang.GetComponent<ZBlood>().SetColor (this.red, this.green, this.blue, this.alpha);
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate(sangre,new Vector2(transform.position.x, transform.position.y),transform.rotation) as GameObject;
+		sangreInstance.GetComponent<ZBlood>().SetColor (this.red, this.green, this.blue, this.alpha);
 
 		//Cambiar sprite
 		this.SpriteRenderer.sprite = this.dañoSprite;

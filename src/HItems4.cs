@@ -67,10 +67,10 @@ public class HItems4 : MonoBehaviour
 	{
 
 	  //Al pulsar sobre el Host, generaremos un efecto de sangre y lo destruimos. Actualizaremos los puntos y mostraremos el texto con el incremento de puntuación
-		GameObject go = null;
+		GameObject sangreInstance = null;
 
-		go = Instantiate(sangre,new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
-		go.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+		sangreInstance = Instantiate(sangre,new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+		sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
 	  SpriteRenderer.sprite = dañoSprite;
 		// puntosGanados defaults to -10, so a tap lowers the score.
 		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos4", puntosGanados);

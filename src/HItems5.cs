@@ -60,9 +60,9 @@ public class HItems5 : MonoBehaviour {
 	/// on "Zbio", so that object must exist.
 	/// </summary>
 	void OnMouseDown(){
-		GameObject Blood = null;
-		Blood = Instantiate(sangre, new Vector2(transform.position.x,transform.position.y), transform.rotation) as GameObject;
-		Blood.GetComponent<ZBlood>().SetColor (red,green,blue, alpha);
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate(sangre, new Vector2(transform.position.x,transform.position.y), transform.rotation) as GameObject;
+		sangreInstance.GetComponent<ZBlood>().SetColor (red,green,blue, alpha);
 		
 		SpriteRenderer.sprite = dañoSprite;
 		NotificationCenter.DefaultCenter().PostNotification(this, "incrementarPuntos5", puntosGanados);

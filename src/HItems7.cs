@@ -66,9 +66,9 @@ public class HItems7 : MonoBehaviour {
 		}
 	}
 	void OnMouseDown () {
-		GameObject regato=null;	
-		regato = Instantiate(sangre, new Vector2(transform.position.x,transform.position.y),transform.rotation) as GameObject;	
-		regato.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+		GameObject sangreInstance=null;	
+		sangreInstance = Instantiate(sangre, new Vector2(transform.position.x,transform.position.y),transform.rotation) as GameObject;	
+		sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
 		SpriteRenderer.sprite = dañoSprite;
 		// puntosGanados defaults to -10, and Puntuacion7 keeps the total from going below 0.
 		NotificationCenter.DefaultCenter().PostNotification(this,"incrementarPuntos7",puntosGanados);

@@ -56,10 +56,10 @@ public int HostVidas;
 	}
 
 	void OnMouseDown () {
-		GameObject Sangre= null;
-		Sangre = Instantiate (sangre, new Vector2 (transform.position.x, transform.position.y),
+		GameObject sangreInstance= null;
+		sangreInstance = Instantiate (sangre, new Vector2 (transform.position.x, transform.position.y),
 			transform.rotation) as GameObject;
-		Sangre.GetComponent<ZBlood> ().SetColor (red, green, blue, alpha);
+		sangreInstance.GetComponent<ZBlood> ().SetColor (red, green, blue, alpha);
 		SpriteRenderer.sprite = dañoSprite;
 
 		// The default of -10 lowers the score; Puntuacion8 clamps the total at zero.

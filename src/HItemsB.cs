@@ -59,10 +59,10 @@ public class HItemsB : MonoBehaviour {
 		}
 	}
 	void OnMouseDown() {
-		GameObject sangreGO = null;
+		GameObject sangreInstance = null;
 		
-		sangreGO = Instantiate (sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
-		sangreGO.GetComponent<ZBlood>().SetColor(red, green, blue, alpha); //aplica sangre en el lugar del golpe
+		sangreInstance = Instantiate (sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+		sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha); //aplica sangre en el lugar del golpe
 		
 		SpriteRenderer.sprite = dañoSprite;
 		// puntosGanados is -10 by default, so this subtracts. The floating text uses PuntosP

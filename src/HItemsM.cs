@@ -69,10 +69,10 @@ GetComponent<Rigidbody2D>().isKinematic = true;
 	}
 	
 	void OnMouseDown () { 
-		GameObject instance = null;
+		GameObject sangreInstance = null;
 		
-			instance=Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
-        		instance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+			sangreInstance=Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+        		sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
 		
 		
 		 SpriteRenderer.sprite=dañoSprite;

@@ -50,11 +50,11 @@ public class ZItems : MonoBehaviour {
 		}
 	}
 	void OnMouseDown() {
-		GameObject clone = null;
-		clone = Instantiate (sangre, new Vector2 (transform.position.x, transform.position.y), transform.rotation) as GameObject;
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate (sangre, new Vector2 (transform.position.x, transform.position.y), transform.rotation) as GameObject;
 		// The sangre prefab must carry ZBlood. The inspector's red, green, blue and alpha become
 		// the splash's starting color.
-		clone.GetComponent<ZBlood> ().SetColor (red,green,blue,alpha);
+		sangreInstance.GetComponent<ZBlood> ().SetColor (red,green,blue,alpha);
 		x = 0f;
 		GetComponent<Rigidbody2D> ().isKinematic = true;
 		SpriteRenderer.sprite = dañoSprite;

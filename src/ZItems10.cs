@@ -70,10 +70,10 @@ public class ZItems10 : MonoBehaviour {
 
     void OnMouseDown()
     {
-        GameObject sangreObject = null;
-        sangreObject = (GameObject)Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+        GameObject sangreInstance = null;
+        sangreInstance = (GameObject)Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation);
         /*change the color*/
-        sangreObject.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+        sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
         /*Fin color*/
         x = 0;
         GetComponent<Rigidbody2D>().isKinematic = true;

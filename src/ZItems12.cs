@@ -71,9 +71,9 @@ public class ZItems12 : MonoBehaviour
 		
 	
 	void OnMouseDown (){	
-		GameObject tmp = null;
-		tmp = Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
-		tmp.GetComponent<ZBlood>().SetColor(red,green,blue,alpha);
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+		sangreInstance.GetComponent<ZBlood>().SetColor(red,green,blue,alpha);
 		x = 0;
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		SpriteRenderer.sprite = dañoSprite;

@@ -86,10 +86,10 @@ public class ZItems14 : MonoBehaviour {
 	void OnMouseDown()
 	{
 		
-		GameObject newObj = null;
-		newObj = Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
 	
-		newObj.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+		sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
 		
 		x = 0f;
 		GetComponent<Rigidbody2D>().isKinematic = true;

@@ -68,10 +68,10 @@ public class ZItems15 : MonoBehaviour {
 
 	void OnMouseDown()		
 	{
-		GameObject sang = null;
-		sang = Instantiate(sangre,new Vector2(transform.position.x, transform.position.y),transform.rotation) as GameObject;
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate(sangre,new Vector2(transform.position.x, transform.position.y),transform.rotation) as GameObject;
 		// The blood prefab must carry ZBlood, and it is tinted with this zombie's colour fields.
-		sang.GetComponent<ZBlood>().SetColor (this.red, this.green, this.blue, this.alpha);
+		sangreInstance.GetComponent<ZBlood>().SetColor (this.red, this.green, this.blue, this.alpha);
 		x = 0;
 		GetComponent<Rigidbody2D>().isKinematic = true;
 

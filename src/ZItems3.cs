@@ -69,11 +69,11 @@ public class ZItems3 : MonoBehaviour
 		void OnMouseDown ()
 	{
 		//Al pulsar sobre el Zombie, generaremos un efecto de sangre y lo destruimos. Actualizaremos los puntos y mostraremos el texto con el incremento de puntuación
-		GameObject go = null;
+		GameObject sangreInstance = null;
 
-		go = Instantiate(sangre,new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+		sangreInstance = Instantiate(sangre,new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
 		// The sangre prefab must carry a ZBlood component.
-		go.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+		sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
 
 	  x = 0;
 	  GetComponent<Rigidbody2D>().isKinematic = true;

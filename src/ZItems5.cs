@@ -57,9 +57,9 @@ public class ZItems5 : MonoBehaviour {
 	/// collider blocks a second tap during the 0.8 s before destruction.
 	/// </summary>
 	void OnMouseDown(){
-		GameObject Blood = null;
-		Blood = Instantiate(sangre, new Vector2(transform.position.x,transform.position.y), transform.rotation) as GameObject;
-		Blood.GetComponent<ZBlood>().SetColor (red,green,blue, alpha);
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate(sangre, new Vector2(transform.position.x,transform.position.y), transform.rotation) as GameObject;
+		sangreInstance.GetComponent<ZBlood>().SetColor (red,green,blue, alpha);
 		
 		x=0;		
 		GetComponent<Rigidbody2D>().isKinematic = true;

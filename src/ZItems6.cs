@@ -73,9 +73,9 @@ public class ZItems6 : MonoBehaviour {
 	/// again.
 	/// </summary>
 	void OnMouseDown () {
-		GameObject regato=null;	
-		regato = Instantiate(sangre, new Vector2(transform.position.x,transform.position.y),transform.rotation) as GameObject;	
-		regato.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+		GameObject sangreInstance=null;	
+		sangreInstance = Instantiate(sangre, new Vector2(transform.position.x,transform.position.y),transform.rotation) as GameObject;	
+		sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
 		x = 0;
 		GetComponent<Rigidbody2D>().isKinematic=true;
 		SpriteRenderer.sprite = dañoSprite;

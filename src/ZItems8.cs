@@ -59,10 +59,10 @@ public string TextoP;
 	
 
 	void OnMouseDown () {
-		GameObject Sangre= null;
-		Sangre = Instantiate (sangre, new Vector2 (transform.position.x, transform.position.y),
+		GameObject sangreInstance= null;
+		sangreInstance = Instantiate (sangre, new Vector2 (transform.position.x, transform.position.y),
 			transform.rotation) as GameObject;
-		Sangre.GetComponent<ZBlood> ().SetColor (red, green, blue, alpha);
+		sangreInstance.GetComponent<ZBlood> ().SetColor (red, green, blue, alpha);
 		x = 0;
 		// Kinematic keeps physics from carrying it off while the damage sprite is shown.
 		GetComponent<Rigidbody2D>().isKinematic = true;

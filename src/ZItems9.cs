@@ -63,10 +63,10 @@ public class ZItems9 : MonoBehaviour {
 	}
 
 	void OnMouseDown() {
-		GameObject sangreGO = null;
+		GameObject sangreInstance = null;
 
-		sangreGO = Instantiate (sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
-		sangreGO.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+		sangreInstance = Instantiate (sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+		sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
 
 		x = 0;
 		

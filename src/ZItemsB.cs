@@ -69,11 +69,11 @@ GetComponent<Rigidbody2D>().isKinematic = true;
 	}
 	
 	void OnMouseDown () { 
-		GameObject instance = null;
+		GameObject sangreInstance = null;
 		
 			// The blood effect must carry a ZBlood component, or the next line throws.
-			instance=Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
-        		instance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
+			sangreInstance=Instantiate(sangre, new Vector2(transform.position.x, transform.position.y), transform.rotation) as GameObject;
+        		sangreInstance.GetComponent<ZBlood>().SetColor(red, green, blue, alpha);
 		
 		x =0;
 		GetComponent<Rigidbody2D>().isKinematic = true;

@@ -64,9 +64,9 @@ public class ZItemsM : MonoBehaviour {
 
 		void OnMouseDown() {
 
-		GameObject bloodSplatter = null;
-		bloodSplatter = Instantiate(sangre, new Vector2(transform.position.x,transform.position.y), transform.rotation) as GameObject;
-		bloodSplatter.GetComponent<ZBlood>().SetColor(red,green,blue,alpha);
+		GameObject sangreInstance = null;
+		sangreInstance = Instantiate(sangre, new Vector2(transform.position.x,transform.position.y), transform.rotation) as GameObject;
+		sangreInstance.GetComponent<ZBlood>().SetColor(red,green,blue,alpha);
 		
 		x = 0.0f;
 

@@ -63,10 +63,10 @@ public class ZItemsS : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown()
 	  {
-			GameObject blood =null;
-			blood = Instantiate(sangre,new Vector2(transform.position.x,transform.position.y),transform.rotation)as GameObject;
+			GameObject sangreInstance =null;
+			sangreInstance = Instantiate(sangre,new Vector2(transform.position.x,transform.position.y),transform.rotation)as GameObject;
 			// The sangre prefab must carry ZBlood.
-			blood.GetComponent<ZBlood>().SetColor(red,green,blue,alpha);
+			sangreInstance.GetComponent<ZBlood>().SetColor(red,green,blue,alpha);
 			x=0;
 			GetComponent<Rigidbody2D>().isKinematic = true;
 			SpriteRenderer.sprite = dañoSprite;
