@@ -71,13 +71,13 @@ public class HItems10 : MonoBehaviour {
             GetComponent<Animator>().enabled = false;
             GetComponent<Rigidbody2D>().isKinematic = true;
         // Needs an object named "Zbio" with LineBio10.
-        GameObject container = GameObject.Find("Zbio");
-        LineBio10 gestion = container.GetComponent<LineBio10>();
-        gestion.contVidas--;
+        GameObject zbio = GameObject.Find("Zbio");
+        LineBio10 lineBio = zbio.GetComponent<LineBio10>();
+        lineBio.contVidas--;
         // Exact match: only the tap that takes lives from 1 to 0 shows the end screen from here.
-        if (gestion.contVidas == 0) {
-            gestion.camaraGameOver.SetActive(true);
-            gestion.Banner.SetActive(true);
+        if (lineBio.contVidas == 0) {
+            lineBio.camaraGameOver.SetActive(true);
+            lineBio.Banner.SetActive(true);
         }        
         MostrarPuntos();
         // The 0.8 s delay keeps the damage sprite and blood visible.

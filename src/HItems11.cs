@@ -83,14 +83,14 @@ public class HItems11 : MonoBehaviour
 
         // Requires an active object named exactly "Zbio" with LineBio11. GameObject.Find returns
         // null otherwise.
-        GameObject zBioObject = GameObject.Find("Zbio");
-        LineBio11 zBio = zBioObject.GetComponent<LineBio11>();
-        zBio.contVidas--; // disminuye una vida
+        GameObject zbio = GameObject.Find("Zbio");
+        LineBio11 lineBio = zbio.GetComponent<LineBio11>();
+        lineBio.contVidas--; // disminuye una vida
         // The game-over camera and banner open only when the count reaches exactly 0.
-        if (zBio.contVidas == 0)
+        if (lineBio.contVidas == 0)
         {
-            zBio.camaraGameOver.SetActive(true);
-            zBio.Banner.SetActive(true);
+            lineBio.camaraGameOver.SetActive(true);
+            lineBio.Banner.SetActive(true);
         }
         MostrarPuntos();
         Destroy(gameObject, 0.8f);

@@ -64,13 +64,13 @@ public class HItems12 : MonoBehaviour {
 		GetComponent<Animator>().enabled = false;
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		// The lives are held by the LineBio12 component on the object named "Zbio".
-		GameObject MiCamara = GameObject.Find ("Zbio");
-		LineBio12 bio_cont = MiCamara.GetComponent<LineBio12> ();
-		bio_cont.contVidas--;
+		GameObject zbio = GameObject.Find ("Zbio");
+		LineBio12 lineBio = zbio.GetComponent<LineBio12> ();
+		lineBio.contVidas--;
 		// Only exactly zero shows the game-over camera and banner from here.
-		if (bio_cont.contVidas == 0) {
-			bio_cont.camaraGameOver.SetActive(true);
-			bio_cont.Banner.SetActive(true);
+		if (lineBio.contVidas == 0) {
+			lineBio.camaraGameOver.SetActive(true);
+			lineBio.Banner.SetActive(true);
 		}
 		MostrarPuntos ();
 		Destroy (gameObject, 0.8F);

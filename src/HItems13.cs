@@ -77,14 +77,14 @@ public class HItems13 : MonoBehaviour {
 		
 		// Needs an object named Zbio with LineBio13. Monsters reaching that line use the same life
 		// count.
-		GameObject camGO = GameObject.Find("Zbio");
-		LineBio13 line = camGO.GetComponent<LineBio13>();
-		line.contVidas--;
+		GameObject zbio = GameObject.Find("Zbio");
+		LineBio13 lineBio = zbio.GetComponent<LineBio13>();
+		lineBio.contVidas--;
 		// Only the exact step to 0 shows the end screens here. LineBio13.Vidas clears spawners and
 		// items on its next Update.
-		if (line.contVidas==0){
-			line.camaraGameOver.SetActive (true);
-			line.Banner.SetActive (true);
+		if (lineBio.contVidas==0){
+			lineBio.camaraGameOver.SetActive (true);
+			lineBio.Banner.SetActive (true);
 		}
 		
 		MostrarPuntos();

@@ -74,13 +74,13 @@ public class HItems14 : MonoBehaviour {
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		
 		// Needs an object named Zbio with LineBio14. That life count is shared.
-		GameObject camGO = GameObject.Find("Zbio");
-		LineBio14 line = camGO.GetComponent<LineBio14>();
-		line.contVidas--;
+		GameObject zbio = GameObject.Find("Zbio");
+		LineBio14 lineBio = zbio.GetComponent<LineBio14>();
+		lineBio.contVidas--;
 		// The end screens show only on the exact step to 0.
-		if (line.contVidas==0){
-			line.camaraGameOver.SetActive (true);
-			line.Banner.SetActive (true);
+		if (lineBio.contVidas==0){
+			lineBio.camaraGameOver.SetActive (true);
+			lineBio.Banner.SetActive (true);
 		}
 		
 		MostrarPuntos();

@@ -96,15 +96,15 @@ public class HItems15 : MonoBehaviour {
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		
 		// Needs an object named "Zbio" that has a LineBio15 component.
-		GameObject bio = GameObject.Find("Zbio");
-		LineBio15 lin = bio.GetComponent<LineBio15>();
+		GameObject zbio = GameObject.Find("Zbio");
+		LineBio15 lineBio = zbio.GetComponent<LineBio15>();
 		
-		lin.contVidas = lin.contVidas - 1;
+		lineBio.contVidas = lineBio.contVidas - 1;
 		// Shows the game over screen only when lives reach exactly 0.
-		if(lin.contVidas == 0)
+		if(lineBio.contVidas == 0)
 		{
-			lin.camaraGameOver.SetActive(true);
-			lin.Banner.SetActive(true);
+			lineBio.camaraGameOver.SetActive(true);
+			lineBio.Banner.SetActive(true);
 		}
 		
 		MostrarPuntos();

@@ -84,15 +84,15 @@ public class HItems2 : MonoBehaviour
 		GetComponent<Rigidbody2D>().isKinematic = true;
 
 		//Parte para el gameover
-		GameObject Zejor = GameObject.Find ("Zbio");
+		GameObject zbio = GameObject.Find ("Zbio");
 
 		// Needs an object named Zbio with LineBio2; only a drop to exactly 0 shows the game-over
 		// screens here.
-		LineBio2 lv = Zejor.GetComponent<LineBio2> ();		
-		lv.contVidas--;
-		if (lv.contVidas == 0){
-			lv.camaraGameOver.SetActive(true);
-			lv.Banner.SetActive (true);
+		LineBio2 lineBio = zbio.GetComponent<LineBio2> ();		
+		lineBio.contVidas--;
+		if (lineBio.contVidas == 0){
+			lineBio.camaraGameOver.SetActive(true);
+			lineBio.Banner.SetActive (true);
 		}
 
 		MostrarPuntos ();

@@ -84,15 +84,15 @@ public class HItems3 : MonoBehaviour
 		GetComponent<Rigidbody2D>().isKinematic = true;
 
 		//Parte para el gameover
-		GameObject Zejor = GameObject.Find ("Zbio");
+		GameObject zbio = GameObject.Find ("Zbio");
 
 		// Needs an object named Zbio with LineBio3; the screens show only when lives reach exactly
 		// 0.
-		LineBio3 lv = Zejor.GetComponent<LineBio3> ();		
-		lv.contVidas--;
-		if (lv.contVidas == 0){
-			lv.camaraGameOver.SetActive(true);
-			lv.Banner.SetActive (true);
+		LineBio3 lineBio = zbio.GetComponent<LineBio3> ();		
+		lineBio.contVidas--;
+		if (lineBio.contVidas == 0){
+			lineBio.camaraGameOver.SetActive(true);
+			lineBio.Banner.SetActive (true);
 		}
 
 		MostrarPuntos ();

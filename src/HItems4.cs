@@ -80,18 +80,18 @@ public class HItems4 : MonoBehaviour
 		GetComponent<Animator>().enabled = false;
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		//Si matamos a un Host le quitamos una vida al personaje y destruimos el Host
-		GameObject PlayerNormal = GameObject.Find("Zbio");
+		GameObject zbio = GameObject.Find("Zbio");
 	  // Needs an object named "Zbio" with LineBio4. Its Update then removes hearts for the new
 	  // count.
-	  LineBio4 comparar = PlayerNormal.GetComponent<LineBio4>();
+	  LineBio4 lineBio = zbio.GetComponent<LineBio4>();
 
-		comparar.contVidas--;//Restamos contador de vidas
+		lineBio.contVidas--;//Restamos contador de vidas
 
 		// Only the exact value 0 shows the panel here. LineBio4 handles the rest of the cleanup.
-		if(comparar.contVidas == 0)//Si llega a 0 mostramos panel de Gameover
+		if(lineBio.contVidas == 0)//Si llega a 0 mostramos panel de Gameover
 		{
-			comparar.camaraGameOver.SetActive(true);
-			comparar.Banner.SetActive(true);
+			lineBio.camaraGameOver.SetActive(true);
+			lineBio.Banner.SetActive(true);
 		}
 		               MostrarPuntos();
 		               // 0.8 s leaves time for the damage sprite and floating text to show.

@@ -72,16 +72,16 @@ public class HItems5 : MonoBehaviour {
 		GetComponent<Animator>().enabled= false;	
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		
-		GameObject ZbioLine = GameObject.Find ("Zbio");
+		GameObject zbio = GameObject.Find ("Zbio");
 		
-		LineBio5 LineBioScript = ZbioLine.GetComponent<LineBio5> ();
+		LineBio5 lineBio = zbio.GetComponent<LineBio5> ();
 		
-		LineBioScript.contVidas --;	
+		lineBio.contVidas --;	
 		// Only the exact step down to zero opens the end screen here. LineBio5 checks lives every
 		// frame.
-		if (LineBioScript.contVidas ==0) {
-			LineBioScript.camaraGameOver.SetActive (true);
-			LineBioScript.Banner.SetActive (true);
+		if (lineBio.contVidas ==0) {
+			lineBio.camaraGameOver.SetActive (true);
+			lineBio.Banner.SetActive (true);
 		}
 		MostrarPuntos ();		
 		Destroy(gameObject, 0.8f);

@@ -72,15 +72,15 @@ public class HItems6 : MonoBehaviour {
 		GetComponent<Animator>().enabled= false;	
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		
-		GameObject ZbioLine = GameObject.Find ("Zbio");
+		GameObject zbio = GameObject.Find ("Zbio");
 		
-		LineBio6 LineBioScript = ZbioLine.GetComponent<LineBio6> ();
+		LineBio6 lineBio = zbio.GetComponent<LineBio6> ();
 		
-		LineBioScript.contVidas --;	
+		lineBio.contVidas --;	
 		// Only the exact step down to zero opens the end screen from here.
-		if (LineBioScript.contVidas ==0) {
-			LineBioScript.camaraGameOver.SetActive (true);
-			LineBioScript.Banner.SetActive (true);
+		if (lineBio.contVidas ==0) {
+			lineBio.camaraGameOver.SetActive (true);
+			lineBio.Banner.SetActive (true);
 		}
 		MostrarPuntos ();		
 		Destroy(gameObject, 0.8f);

@@ -79,12 +79,12 @@ public class HItems7 : MonoBehaviour {
 		GetComponent<Animator>().enabled = false;
 		GetComponent<Rigidbody2D>().isKinematic=true;
 		//Logica China pisada
-		GameObject Host = GameObject.Find("Zbio");
-		LineBio7 LineHost = Host.GetComponent<LineBio7>();			
-		LineHost.contVidas-=1;
-		if(LineHost.contVidas == 0){
-			LineHost.camaraGameOver.SetActive(true);
-			LineHost.Banner.SetActive(true);
+		GameObject zbio = GameObject.Find("Zbio");
+		LineBio7 lineBio = zbio.GetComponent<LineBio7>();			
+		lineBio.contVidas-=1;
+		if(lineBio.contVidas == 0){
+			lineBio.camaraGameOver.SetActive(true);
+			lineBio.Banner.SetActive(true);
 		}		
 		MostrarPuntos();
 		Destroy(gameObject,0.8f);

@@ -70,16 +70,16 @@ public int HostVidas;
 		GetComponent<Rigidbody2D>().isKinematic = true;
 
 		//Restar vida si destruyo al host
-		GameObject line =GameObject.Find ("Zbio");
-		LineBio8 linea = line.GetComponent<LineBio8> ();
-		linea.contVidas = linea.contVidas - 1;
+		GameObject zbio =GameObject.Find ("Zbio");
+		LineBio8 lineBio = zbio.GetComponent<LineBio8> ();
+		lineBio.contVidas = lineBio.contVidas - 1;
 
 		// Shows the game-over screen at exactly zero. LineBio8.Vidas then clears spawners and
 		// items on its next Update because contVidas is at most zero.
-		if (linea.contVidas == 0)
+		if (lineBio.contVidas == 0)
 		{
-			linea.camaraGameOver.SetActive (true);
-			linea.Banner.SetActive (true);		
+			lineBio.camaraGameOver.SetActive (true);
+			lineBio.Banner.SetActive (true);		
 		}
 
 		MostrarPuntos();

@@ -71,15 +71,15 @@ public int HostVidas;
 		GetComponent<Rigidbody2D>().isKinematic = true;
 
 		//Restar vida si destruyo al host
-		GameObject line =GameObject.Find ("Zbio");
-		LineBio9 linea = line.GetComponent<LineBio9> ();
-		linea.contVidas = linea.contVidas - 1;
+		GameObject zbio =GameObject.Find ("Zbio");
+		LineBio9 lineBio = zbio.GetComponent<LineBio9> ();
+		lineBio.contVidas = lineBio.contVidas - 1;
 
 		// Shows the game-over camera and banner only when the count lands on exactly zero.
-		if (linea.contVidas == 0)
+		if (lineBio.contVidas == 0)
 		{
-			linea.camaraGameOver.SetActive (true);
-			linea.Banner.SetActive (true);		
+			lineBio.camaraGameOver.SetActive (true);
+			lineBio.Banner.SetActive (true);		
 		}
 
 		MostrarPuntos();

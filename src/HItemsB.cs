@@ -74,13 +74,13 @@ public class HItemsB : MonoBehaviour {
 		GetComponent<Animator> ().enabled = false; //desactiva animaciones
 		GetComponent<Rigidbody2D> ().isKinematic = true;
 		// Needs an active object named "Zbio" with a LineBioB component, or this throws.
-		GameObject hostBio = GameObject.Find ("Zbio");
-		LineBioB camaraScript = hostBio.GetComponent<LineBioB> ();
-		camaraScript.contVidas -- ;
+		GameObject zbio = GameObject.Find ("Zbio");
+		LineBioB lineBio = zbio.GetComponent<LineBioB> ();
+		lineBio.contVidas -- ;
 		// Only the tap that lands exactly on 0 turns on the game-over camera and banner here.
-		if (camaraScript.contVidas == 0) {
-			camaraScript.camaraGameOver.SetActive (true);
-			camaraScript.Banner.SetActive (true);
+		if (lineBio.contVidas == 0) {
+			lineBio.camaraGameOver.SetActive (true);
+			lineBio.Banner.SetActive (true);
 
 		}
 		MostrarPuntos ();

@@ -88,19 +88,19 @@ GetComponent<Animator>().enabled=false;
 		
 		// Requires an active object named "Zbio" carrying LineBioM. Otherwise Find or GetComponent
 		// yields null and the next line throws.
-		GameObject bio= GameObject.Find("Zbio");
+		GameObject zbio= GameObject.Find("Zbio");
 		
-			LineBioM linebio=bio.GetComponent<LineBioM>();
-			linebio.contVidas--;
+			LineBioM lineBio=zbio.GetComponent<LineBioM>();
+			lineBio.contVidas--;
 			
 			
 			// Fires only on the step that reaches exactly 0, so further taps below zero do not
 			// re-trigger it.
-			if(linebio.contVidas==0)
+			if(lineBio.contVidas==0)
 			{
-				linebio.camaraGameOver.SetActive(true); 
+				lineBio.camaraGameOver.SetActive(true); 
 				
-				linebio.Banner.SetActive(true);
+				lineBio.Banner.SetActive(true);
 				
 			}
 			

@@ -80,13 +80,13 @@ public class HItemsM2 : MonoBehaviour {
 		this.GetComponent<Rigidbody2D>().isKinematic = true;
 
 		// This needs an object named exactly "Zbio2" with a LineBioM2.
-		GameObject Bio = GameObject.Find("Zbio2");
-		LineBioM2 LineBio = Bio.GetComponent<LineBioM2>();
-		LineBio.contVidas--;
+		GameObject zbio = GameObject.Find("Zbio2");
+		LineBioM2 lineBio = zbio.GetComponent<LineBioM2>();
+		lineBio.contVidas--;
 				// Only the tap that brings the count to exactly 0 opens game over from here.
-				if(LineBio.contVidas==0){
-		LineBio.camaraGameOver.SetActive(true);
-		LineBio.Banner.SetActive(true);
+				if(lineBio.contVidas==0){
+		lineBio.camaraGameOver.SetActive(true);
+		lineBio.Banner.SetActive(true);
 			}
 
 
