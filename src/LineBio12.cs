@@ -109,9 +109,9 @@ public class LineBio12 : MonoBehaviour {
 
 	}
 	void ActualizarMarcador(){
-		GameObject MiCamara = GameObject.Find ("Camara");
-		Salvados robo = MiCamara.GetComponent<Salvados> ();
-		robo.Hsalvados.text = contSaves.ToString();
+		GameObject camara = GameObject.Find ("Camara");
+		Salvados salvados = camara.GetComponent<Salvados> ();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 
 }

@@ -123,8 +123,8 @@ public class LineBio13 : MonoBehaviour {
 			
 	}
 	void ActualizarMarcador (){
-		GameObject camGO = GameObject.Find("Camara");
-		Salvados camara = camGO.GetComponent<Salvados>();
-		camara.Hsalvados.text = contSaves.ToString();
+		GameObject camara = GameObject.Find("Camara");
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 }

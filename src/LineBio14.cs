@@ -153,8 +153,8 @@ public class LineBio14 : MonoBehaviour {
 	
 	void ActualizarMarcador()
 	{
-		GameObject obj = GameObject.Find("Camara");
-		Salvados Save = obj.GetComponent<Salvados> ();
-		Save.Hsalvados.text= contSaves.ToString();
+		GameObject camara = GameObject.Find("Camara");
+		Salvados salvados = camara.GetComponent<Salvados> ();
+		salvados.Hsalvados.text= contSaves.ToString();
 	}
 }

@@ -109,8 +109,8 @@ public class LineBio2 : MonoBehaviour {
 		}
 
 	void ActualizarMarcador(){
-		GameObject Cam = GameObject.Find ("Camara");
-		Salvados sg = Cam.GetComponent <Salvados> ();
-		sg.Hsalvados.text = contSaves.ToString ();
+		GameObject camara = GameObject.Find ("Camara");
+		Salvados salvados = camara.GetComponent <Salvados> ();
+		salvados.Hsalvados.text = contSaves.ToString ();
 	}
 }

@@ -136,7 +136,7 @@ public class LineBio4 : MonoBehaviour {
 	{
 		// Needs an object named "Camara" carrying a Salvados component.
 		GameObject camara = GameObject.Find("Camara");
-		Salvados marcador = camara.GetComponent<Salvados>();
-		marcador.Hsalvados.text = contSaves.ToString();
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 }

@@ -118,10 +118,10 @@ public class LineBio5 : MonoBehaviour {
 	}
 	
 	void ActualizarMarcador(){
-		GameObject Camara = GameObject.Find ("Camara");
+		GameObject camara = GameObject.Find ("Camara");
 		
-		Salvados ScoreScript = Camara.GetComponent<Salvados> ();
-		ScoreScript.Hsalvados.text = contSaves.ToString ();
+		Salvados salvados = camara.GetComponent<Salvados> ();
+		salvados.Hsalvados.text = contSaves.ToString ();
 		
 	}
 }

@@ -113,8 +113,8 @@ public class LineBio6 : MonoBehaviour{
 	//Actualizar contador Salvados
 	private void ActualizarMarcador() { 
 
-		GameObject Camara = GameObject.Find ("Camara");
-		Salvados Camara1 = Camara.GetComponent<Salvados>();
-		Camara1.Hsalvados.text = contSaves.ToString();
+		GameObject camara = GameObject.Find ("Camara");
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 }

@@ -125,8 +125,8 @@ public void GameOver(){
 	
 	void ActualizarMarcador () {
 		GameObject camara = GameObject.Find("Camara");
-		Salvados marcad= camara.GetComponent<Salvados>();
-		marcad.Hsalvados.text = contSaves.ToString();
+		Salvados salvados= camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 	
 }

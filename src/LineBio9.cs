@@ -114,8 +114,8 @@ public class LineBio9 : MonoBehaviour {
 	
 	void ActualizarMarcador() {
 		GameObject camara = GameObject.Find("Camara");
-		Salvados camaraScript = camara.GetComponent<Salvados>();
-		camaraScript.Hsalvados.text = contSaves.ToString();
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 	
 }

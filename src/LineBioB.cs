@@ -114,8 +114,8 @@ public class LineBioB : MonoBehaviour {
 	
 	void ActualizarMarcador() { //no se ocupa
 		GameObject camara = GameObject.Find("Camara");
-		Salvados camaraScript = camara.GetComponent<Salvados>();
-		camaraScript.Hsalvados.text = contSaves.ToString();
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 
 }

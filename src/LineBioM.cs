@@ -164,8 +164,8 @@ public class LineBioM : MonoBehaviour {
 	
 	  private void ActualizarMarcador() //cuadro de texto superior izquierda contador de salvados
 	{
-		GameObject Camara= GameObject.Find("Camara");
-		Salvados salvados= Camara.GetComponent<Salvados>();
+		GameObject camara= GameObject.Find("Camara");
+		Salvados salvados= camara.GetComponent<Salvados>();
 		
 			salvados.Hsalvados.text=contSaves.ToString() ;
 	}

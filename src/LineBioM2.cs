@@ -155,10 +155,10 @@ public class LineBioM2 : MonoBehaviour {
 	/// Writes contSaves into the Salvados text on the object named "Camara".
 	/// </summary>
 	void ActualizarMarcador(){
-		GameObject  fromGObj = GameObject.Find("Camara");
-		Salvados Cc = fromGObj.GetComponent<Salvados>();	
+		GameObject  camara = GameObject.Find("Camara");
+		Salvados salvados = camara.GetComponent<Salvados>();	
 
-		Cc.Hsalvados.text = contSaves.ToString();
+		salvados.Hsalvados.text = contSaves.ToString();
 
 	}
 }

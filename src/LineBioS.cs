@@ -136,9 +136,9 @@ public class LineBioS : MonoBehaviour {
 	/// Needs an object named "Camara" that carries Salvados.
 	/// </summary>
 	void ActualizarMarcador() {
-		GameObject ObjetivoB = GameObject.Find("Camara");
-		Salvados script = ObjetivoB.GetComponent<Salvados>();
-		script.Hsalvados.text = contSaves.ToString();
+		GameObject camara = GameObject.Find("Camara");
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 
 	}
 }

@@ -83,9 +83,9 @@ public class LineHealth11 : MonoBehaviour {
 		}
 	}
 	void ActualizarMarcador(){
-		GameObject MiCamara = GameObject.Find ("Camara");
-		Salvados robo = MiCamara.GetComponent<Salvados> ();
-		robo.Hsalvados.text = contSaves.ToString();
+		GameObject camara = GameObject.Find ("Camara");
+		Salvados salvados = camara.GetComponent<Salvados> ();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 
 }

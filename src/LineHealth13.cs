@@ -91,9 +91,9 @@ public class LineHealth13 : MonoBehaviour {
 	}
 	void ActualizarMarcador (){
 		// Needs an object named Camara with a Salvados component.
-		GameObject camGO = GameObject.Find("Camara");
-		Salvados camara = camGO.GetComponent<Salvados>();
-		camara.Hsalvados.text = contSaves.ToString();
+		GameObject camara = GameObject.Find("Camara");
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 	
 }

@@ -111,9 +111,9 @@ public class LineHealth14 : MonoBehaviour {
 	
 	void ActualizarMarcador()
 	{
-		GameObject obj = GameObject.Find("Camara");
-		Salvados Save = obj.GetComponent<Salvados> ();
-		Save.Hsalvados.text= contSaves.ToString();
+		GameObject camara = GameObject.Find("Camara");
+		Salvados salvados = camara.GetComponent<Salvados> ();
+		salvados.Hsalvados.text= contSaves.ToString();
 	}
 	
 	

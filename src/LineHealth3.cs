@@ -83,7 +83,7 @@ public class LineHealth3 : MonoBehaviour
   void ActualizarMarcador()
 	{
 		GameObject camara = GameObject.Find("Camara");
-		Salvados marcador = camara.GetComponent<Salvados>();
-		marcador.Hsalvados.text = contSaves.ToString();
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 }

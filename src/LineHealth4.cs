@@ -85,7 +85,7 @@ public class LineHealth4 : MonoBehaviour
   void ActualizarMarcador()
 	{
 		GameObject camara = GameObject.Find("Camara");
-		Salvados marcador = camara.GetComponent<Salvados>();
-		marcador.Hsalvados.text = contSaves.ToString();
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 }

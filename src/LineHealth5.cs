@@ -78,10 +78,10 @@ public class LineHealth5 : MonoBehaviour {
 		
 	}
 	void ActualizarMarcador(){
-		GameObject Camara = GameObject.Find ("Camara");
+		GameObject camara = GameObject.Find ("Camara");
 		
-		Salvados ScoreScript = Camara.GetComponent<Salvados> ();
-		ScoreScript.Hsalvados.text = contSaves.ToString ();
+		Salvados salvados = camara.GetComponent<Salvados> ();
+		salvados.Hsalvados.text = contSaves.ToString ();
 		
 	}
 }

@@ -87,8 +87,8 @@ public class LineHealth6 : MonoBehaviour {
 	
 	private void ActualizarMarcador() { 
 		
-		GameObject Camara = GameObject.Find ("Camara");
-		Salvados Camara1 = Camara.GetComponent<Salvados>();
-		Camara1.Hsalvados.text = contSaves.ToString();
+		GameObject camara = GameObject.Find ("Camara");
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 }

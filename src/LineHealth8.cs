@@ -93,8 +93,8 @@ public class LineHealth8 : MonoBehaviour {
 
 	void ActualizarMarcador () {
 		GameObject camara = GameObject.Find("Camara");
-		Salvados marcad= camara.GetComponent<Salvados>();
-		marcad.Hsalvados.text = contSaves.ToString();
+		Salvados salvados= camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 
 }

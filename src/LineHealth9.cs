@@ -92,8 +92,8 @@ public class LineHealth9 : MonoBehaviour {
 	void ActualizarMarcador() {
 		// Needs an active object named exactly "Camara" with a Salvados component, or this throws.
 		GameObject camara = GameObject.Find("Camara");
-		Salvados camaraScript = camara.GetComponent<Salvados>();
-		camaraScript.Hsalvados.text = contSaves.ToString();
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 
 }

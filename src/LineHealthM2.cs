@@ -78,10 +78,10 @@ public class LineHealthM2 : MonoBehaviour {
 	}
 
 	void ActualizarMarcador(){
-		GameObject  fromGObj = GameObject.Find("Camara");
-		Salvados Cc = fromGObj.GetComponent<Salvados>();	
+		GameObject  camara = GameObject.Find("Camara");
+		Salvados salvados = camara.GetComponent<Salvados>();	
 		
-		Cc.Hsalvados.text = contSaves.ToString();
+		salvados.Hsalvados.text = contSaves.ToString();
 		
 	}
 }

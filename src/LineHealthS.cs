@@ -75,8 +75,8 @@ public class LineHealthS : MonoBehaviour {
 	/// Looks up "Camara" on each call. If that object lacks Salvados, the access throws.
 	/// </summary>
 	void ActualizarMarcador() {
-		GameObject ObjetivoB = GameObject.Find("Camara");
-		Salvados script = ObjetivoB.GetComponent<Salvados>();
-		script.Hsalvados.text = contSaves.ToString();
+		GameObject camara = GameObject.Find("Camara");
+		Salvados salvados = camara.GetComponent<Salvados>();
+		salvados.Hsalvados.text = contSaves.ToString();
 	}
 }
