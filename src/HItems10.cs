@@ -86,17 +86,17 @@ public class HItems10 : MonoBehaviour {
 
     public void MostrarPuntos()
     {
-        GameObject newText;
+        GameObject popUp;
         // Loaded from Resources on every tap. If the prefab lacks TextOnSpotScript, it shows its
         // own default text.
-        newText = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+        popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
 
-        if (newText.GetComponent<TextOnSpotScript>() != null)
+        if (popUp.GetComponent<TextOnSpotScript>() != null)
         {
-            TextOnSpotScript scp = newText.GetComponent<TextOnSpotScript>();
-            scp.DisplayPoints = PuntosP;
-            scp.DisplayText = TextoP;
+            TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+            textOnSpot.DisplayPoints = PuntosP;
+            textOnSpot.DisplayText = TextoP;
         }
-        newText.transform.position = this.gameObject.transform.position;
+        popUp.transform.position = this.gameObject.transform.position;
     }
 }

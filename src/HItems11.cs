@@ -98,13 +98,13 @@ public class HItems11 : MonoBehaviour
 
     public void MostrarPuntos()
     {
-        GameObject spotCashObject = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
-        if (spotCashObject.GetComponent<TextOnSpotScript>() != null)
+        GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+        if (popUp.GetComponent<TextOnSpotScript>() != null)
         {
-            TextOnSpotScript data = spotCashObject.GetComponent<TextOnSpotScript>();
-            data.DisplayPoints = PuntosP;
-            data.DisplayText = TextoP;
+            TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+            textOnSpot.DisplayPoints = PuntosP;
+            textOnSpot.DisplayText = TextoP;
         }
-        spotCashObject.transform.position = gameObject.transform.position;
+        popUp.transform.position = gameObject.transform.position;
     }
 }

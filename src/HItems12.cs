@@ -76,14 +76,14 @@ public class HItems12 : MonoBehaviour {
 		Destroy (gameObject, 0.8F);
 	}
 	public void MostrarPuntos(){
-		GameObject InstanciaPuntos = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
-		if (InstanciaPuntos.GetComponent<TextOnSpotScript>() != null)
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		if (popUp.GetComponent<TextOnSpotScript>() != null)
 		{
-			TextOnSpotScript textoMovil = InstanciaPuntos.GetComponent<TextOnSpotScript>();
-			textoMovil.DisplayPoints = PuntosP;
-			textoMovil.DisplayText = TextoP;
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 		}
-		InstanciaPuntos.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 
 	}
 

@@ -118,17 +118,17 @@ public class HItems15 : MonoBehaviour {
 	public void MostrarPuntos()
 	{
 		
-		GameObject newFloatting = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
 		
-		if (newFloatting.GetComponent<TextOnSpotScript>() != null)
+		if (popUp.GetComponent<TextOnSpotScript>() != null)
 		{
-			TextOnSpotScript tss = newFloatting.GetComponent<TextOnSpotScript>();
-			tss.DisplayPoints = PuntosP;
-			tss.DisplayText = TextoP;
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 			
 		}
 		
-		newFloatting.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 		
 	}
 }

@@ -103,13 +103,13 @@ public class HItems3 : MonoBehaviour
 
 	public void MostrarPuntos()
 	{
-		GameObject MesgObj = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
-		if(MesgObj.GetComponent<TextOnSpotScript>()!=null)
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		if(popUp.GetComponent<TextOnSpotScript>()!=null)
 		{
-			TextOnSpotScript msgScript = MesgObj.GetComponent<TextOnSpotScript>();
-			msgScript.DisplayPoints = PuntosP;
-			msgScript.DisplayText = TextoP;
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 		}
-		MesgObj.transform.position = this.gameObject.transform.position;
+		popUp.transform.position = this.gameObject.transform.position;
 	}
 }

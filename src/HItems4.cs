@@ -104,13 +104,13 @@ public class HItems4 : MonoBehaviour
 	public void MostrarPuntos()
 	{
 		// Needs a prefab at Resources/Prefabs/TextOnSpot.
-		GameObject obj = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
-		if(obj.GetComponent<TextOnSpotScript>() != null)
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		if(popUp.GetComponent<TextOnSpotScript>() != null)
 		{
-			TextOnSpotScript aux = obj.GetComponent<TextOnSpotScript>();
-			aux.DisplayPoints = PuntosP;
-			aux.DisplayText = TextoP;
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 		}
-		obj.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 	}
 }

@@ -94,12 +94,12 @@ public class HItems7 : MonoBehaviour {
 	public void MostrarPuntos(){
 		// Loaded from Resources at Prefabs/TextOnSpot. The text is not parented, so it outlives
 		// this object.
-		GameObject TextoObjeto = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
-		if(TextoObjeto.GetComponent<TextOnSpotScript>()!=null){
-			TextOnSpotScript gctScript = TextoObjeto.GetComponent<TextOnSpotScript>();
-			gctScript.DisplayPoints = PuntosP;
-			gctScript.DisplayText = TextoP;		
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		if(popUp.GetComponent<TextOnSpotScript>()!=null){
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;		
 		}
-		TextoObjeto.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 	}
 }

@@ -87,13 +87,13 @@ public int HostVidas;
 		Destroy (this.gameObject,0.8f);
 	}
 	public void MostrarPuntos(){
-		GameObject Puntos=(GameObject)Instantiate (Resources.Load("Prefabs/TextOnSpot"));
-		if (Puntos.GetComponent <TextOnSpotScript>()!=null){
-			TextOnSpotScript TOSScript=Puntos.GetComponent <TextOnSpotScript>();
-			TOSScript.DisplayPoints=PuntosP;
-			TOSScript.DisplayText=TextoP;
+		GameObject popUp=(GameObject)Instantiate (Resources.Load("Prefabs/TextOnSpot"));
+		if (popUp.GetComponent <TextOnSpotScript>()!=null){
+			TextOnSpotScript textOnSpot=popUp.GetComponent <TextOnSpotScript>();
+			textOnSpot.DisplayPoints=PuntosP;
+			textOnSpot.DisplayText=TextoP;
 		}
-		Puntos.transform.position=gameObject.transform.position;
+		popUp.transform.position=gameObject.transform.position;
 	}	
 
 }

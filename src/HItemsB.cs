@@ -88,17 +88,17 @@ public class HItemsB : MonoBehaviour {
 	}
 	public void MostrarPuntos(){
 		//carga el prefab con los valores
-		GameObject textIncrementoGo = Instantiate (Resources.Load ("Prefabs/TextOnSpot")) as GameObject;
+		GameObject popUp = Instantiate (Resources.Load ("Prefabs/TextOnSpot")) as GameObject;
 		
 		// accede a los valores del Prefab para asignarle valores segun el valor de la variable
-		if (textIncrementoGo.GetComponent<TextOnSpotScript>() != null){
-			TextOnSpotScript TextOnSpotScript = textIncrementoGo.GetComponent<TextOnSpotScript>();
+		if (popUp.GetComponent<TextOnSpotScript>() != null){
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
 			
-			TextOnSpotScript.DisplayPoints = PuntosP;
-			TextOnSpotScript.DisplayText = TextoP;
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 		}
 		
-		textIncrementoGo.transform.position = this.gameObject.transform.position;
+		popUp.transform.position = this.gameObject.transform.position;
 		
 		
 	}

@@ -70,14 +70,14 @@ public class ZFire : MonoBehaviour {
 	/// </summary>
 	public void MostrarPuntos()
 	{
-		var o = Instantiate(Resources.Load("Prefabs/TextOnSpot2")) as GameObject;
+		var popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot2")) as GameObject;
 
-		if(o.GetComponent<TextOnSpotScript2>() != null)
+		if(popUp.GetComponent<TextOnSpotScript2>() != null)
 		{
-			var scripto = o.GetComponent<TextOnSpotScript2>();
-			scripto.DisplayPoints = puntosGanados;
-			scripto.DisplayText = TextoP;
+			var textOnSpot = popUp.GetComponent<TextOnSpotScript2>();
+			textOnSpot.DisplayPoints = puntosGanados;
+			textOnSpot.DisplayText = TextoP;
 		}
-		o.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 	}
 }

@@ -85,19 +85,19 @@ public class ZFireB : MonoBehaviour {
 	
 	public void MostrarPuntos()
 	{
-		GameObject Puntos = Instantiate(Resources.Load("Prefabs/TextOnSpot2")) as GameObject;
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot2")) as GameObject;
 		
 		
 		// check for script on prefab
-		if(Puntos.GetComponent<TextOnSpotScript2>() != null)
+		if(popUp.GetComponent<TextOnSpotScript2>() != null)
 		{
 			// set text settings
-			TextOnSpotScript2 txtScript = Puntos.GetComponent<TextOnSpotScript2>();
-			txtScript.DisplayPoints = puntosGanados;
-			txtScript.DisplayText = TextoP;
+			TextOnSpotScript2 textOnSpot = popUp.GetComponent<TextOnSpotScript2>();
+			textOnSpot.DisplayPoints = puntosGanados;
+			textOnSpot.DisplayText = TextoP;
 		}
 		
 		// set text position
-		Puntos.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 	}
 }

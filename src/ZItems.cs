@@ -71,14 +71,14 @@ public class ZItems : MonoBehaviour {
 	}
 	public void MostrarPuntos()
 	{ 
-		var o = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		var popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
 		
-		if(o.GetComponent<TextOnSpotScript>() != null)
+		if(popUp.GetComponent<TextOnSpotScript>() != null)
 		{
-			var scripto = o.GetComponent<TextOnSpotScript>();
-			scripto.DisplayPoints = PuntosP;
-			scripto.DisplayText = TextoP;
+			var textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 		}
-		o.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 	}
 }

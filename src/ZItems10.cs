@@ -92,14 +92,14 @@ public class ZItems10 : MonoBehaviour {
     {
         // Needs a prefab at Resources/Prefabs/TextOnSpot. Resources.Load returns null if it is
         // missing.
-        GameObject spotCashObject = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
-        if (spotCashObject.GetComponent<TextOnSpotScript>() != null)
+        GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+        if (popUp.GetComponent<TextOnSpotScript>() != null)
         {
-            TextOnSpotScript data = spotCashObject.GetComponent<TextOnSpotScript>();
-            data.DisplayPoints = PuntosP;
-            data.DisplayText = TextoP;
+            TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+            textOnSpot.DisplayPoints = PuntosP;
+            textOnSpot.DisplayText = TextoP;
         }
 
-        spotCashObject.transform.position = gameObject.transform.position;
+        popUp.transform.position = gameObject.transform.position;
     }
 }

@@ -76,14 +76,14 @@ public class ZItems11 : MonoBehaviour {
 	public void MostrarPuntos(){
 		// Text is set only if the loaded prefab carries TextOnSpotScript, but the instance is
 		// always moved to the germ.
-		GameObject InstanciaPuntos = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
-		if (InstanciaPuntos.GetComponent<TextOnSpotScript>() != null)
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		if (popUp.GetComponent<TextOnSpotScript>() != null)
 		{
-			TextOnSpotScript textoMovil = InstanciaPuntos.GetComponent<TextOnSpotScript>();
-			textoMovil.DisplayPoints = PuntosP;
-			textoMovil.DisplayText = TextoP;
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 		}
-		InstanciaPuntos.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 
 	}
 }

@@ -91,13 +91,13 @@ public class ZItems13 : MonoBehaviour
 	/// </summary>
 	public void MostrarPuntos()                 // <-- PUNTOS
 	{
-		GameObject daPoints = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
-		if(daPoints.GetComponent<TextOnSpotScript>() != null)
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		if(popUp.GetComponent<TextOnSpotScript>() != null)
 		{
-			TextOnSpotScript scripttoh = daPoints.GetComponent<TextOnSpotScript>();
-			scripttoh.DisplayPoints = PuntosP;
-			scripttoh.DisplayText = TextoP;
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 		}
-		daPoints.transform.position = this.gameObject.transform.position;
+		popUp.transform.position = this.gameObject.transform.position;
 	}
 }

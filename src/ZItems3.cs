@@ -91,15 +91,15 @@ public class ZItems3 : MonoBehaviour
 	public void MostrarPuntos()
 	{
 		//Mostrar el texto de cantidad de puntos
-		GameObject obj = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
 		// Needs a prefab at Resources/Prefabs/TextOnSpot. The text fields are only set if it has a
 		// TextOnSpotScript.
-		if(obj.GetComponent<TextOnSpotScript>() != null)
+		if(popUp.GetComponent<TextOnSpotScript>() != null)
 		{
-			TextOnSpotScript aux = obj.GetComponent<TextOnSpotScript>();
-			aux.DisplayPoints = PuntosP;
-			aux.DisplayText = TextoP;
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 		}
-		obj.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 	}
 }

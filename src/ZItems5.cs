@@ -78,13 +78,13 @@ public class ZItems5 : MonoBehaviour {
 	/// TextOnSpotScript.
 	/// </summary>
 	public void MostrarPuntos(){
-		GameObject txt = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
-		if(txt.GetComponent<TextOnSpotScript>() != null) {
-			TextOnSpotScript t = txt.GetComponent<TextOnSpotScript>();
-			t.DisplayPoints = PuntosP;
-			t.DisplayText = TextoP;
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		if(popUp.GetComponent<TextOnSpotScript>() != null) {
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 		}
-		txt.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 	}
 	
 }

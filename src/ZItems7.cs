@@ -79,13 +79,13 @@ void Start () {
 	}
 	public void MostrarPuntos(){
 		// The prefab must sit at Resources/Prefabs/TextOnSpot, or there is nothing to instantiate.
-		GameObject Puntos=(GameObject)Instantiate (Resources.Load("Prefabs/TextOnSpot"));
-		if (Puntos.GetComponent <TextOnSpotScript>()!=null){
-			TextOnSpotScript TOSScript=Puntos.GetComponent <TextOnSpotScript>();
-			TOSScript.DisplayPoints=PuntosP;
-			TOSScript.DisplayText=TextoP;
+		GameObject popUp=(GameObject)Instantiate (Resources.Load("Prefabs/TextOnSpot"));
+		if (popUp.GetComponent <TextOnSpotScript>()!=null){
+			TextOnSpotScript textOnSpot=popUp.GetComponent <TextOnSpotScript>();
+			textOnSpot.DisplayPoints=PuntosP;
+			textOnSpot.DisplayText=TextoP;
 		}
-		Puntos.transform.position=gameObject.transform.position;
+		popUp.transform.position=gameObject.transform.position;
 	}	
 
 

@@ -95,20 +95,20 @@ GetComponent<Rigidbody2D>().isKinematic = true;
 	
 	public void MostrarPuntos()
 	{
-		GameObject Puntos = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
+		GameObject popUp = Instantiate(Resources.Load("Prefabs/TextOnSpot")) as GameObject;
 		
 		
 		// check for script on prefab
-		if(Puntos.GetComponent<TextOnSpotScript>() != null)
+		if(popUp.GetComponent<TextOnSpotScript>() != null)
 		{
 			// set text settings
-			TextOnSpotScript txtScript = Puntos.GetComponent<TextOnSpotScript>();
-			txtScript.DisplayPoints = PuntosP;
-			txtScript.DisplayText = TextoP;
+			TextOnSpotScript textOnSpot = popUp.GetComponent<TextOnSpotScript>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 		}
 		
 		// set text position
-		Puntos.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 	}
  
 }

@@ -89,15 +89,15 @@ public class ZItemsS : MonoBehaviour {
 	 /// </summary>
 	 public void MostrarPuntos(){
 		
-		GameObject text = Instantiate (Resources.Load("Prefabs/TextOnSpot3")) as GameObject;
-		if(text.GetComponent<TextOnSpotScript3>() != null){
+		GameObject popUp = Instantiate (Resources.Load("Prefabs/TextOnSpot3")) as GameObject;
+		if(popUp.GetComponent<TextOnSpotScript3>() != null){
 			
-			TextOnSpotScript3 script = text.GetComponent<TextOnSpotScript3>();
-			script.DisplayPoints = PuntosP;
-			script.DisplayText = TextoP;
+			TextOnSpotScript3 textOnSpot = popUp.GetComponent<TextOnSpotScript3>();
+			textOnSpot.DisplayPoints = PuntosP;
+			textOnSpot.DisplayText = TextoP;
 			
 		}
-		text.transform.position = gameObject.transform.position;
+		popUp.transform.position = gameObject.transform.position;
 		
 		
 	}	
