@@ -28,9 +28,9 @@ public class Puntuacion : MonoBehaviour {
 	}
 	 
 	void incrementarPuntos(Notification notificacion){
-		int Incremento = (int)notificacion.data;
+		int puntosGanados = (int)notificacion.data;
 		// This goes through the setter, so the key changes on every increment.
-		puntuacion= puntuacion + Incremento;	
+		puntuacion= puntuacion + puntosGanados;	
 	
 		if( puntuacion >=0 ){
 			ActualizarMarcador();	

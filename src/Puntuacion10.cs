@@ -26,8 +26,8 @@ public class Puntuacion10 : MonoBehaviour {
 
     void incrementarPuntos10(Notification notificacion)
     {
-        int puntosAdd = (int)notificacion.data;
-        puntuacion10 += puntosAdd;
+        int puntosGanados = (int)notificacion.data;
+        puntuacion10 += puntosGanados;
         if (puntuacion10>=0)
         {
             ActualizarMarcador();

@@ -29,8 +29,8 @@ public class Puntuacion13 : MonoBehaviour {
 
 	private void incrementarPuntos13( Notification notificacion)
 	{
-		int puntos = (int)notificacion.data;
-		puntuacion13 += puntos;
+		int puntosGanados = (int)notificacion.data;
+		puntuacion13 += puntosGanados;
 		// A negative total is reset, so 4 minus 10 shows 0.
 		if(puntuacion13 >= 0)
 			ActualizarMarcador();

@@ -38,8 +38,8 @@ public class Puntuacion14 : MonoBehaviour {
 	
 	void incrementarPuntos14( Notification notificacion )  {
 		
-		int variable = (int) notificacion.data;        
-		puntuacion14 += variable;
+		int puntosGanados = (int) notificacion.data;        
+		puntuacion14 += puntosGanados;
 		if(puntuacion14 >= 0)
 			ActualizarMarcador();
 		// A negative total is reset to 0, so the score never falls below zero.

@@ -38,8 +38,8 @@ public class Puntuacion15 : MonoBehaviour {
 
 	void incrementarPuntos15( Notification notificacion )  {
 		
-		int variable = (int) notificacion.data;        
-		puntuacion15 += variable;
+		int puntosGanados = (int) notificacion.data;        
+		puntuacion15 += puntosGanados;
 		if(puntuacion15 >= 0)
 			ActualizarMarcador();
 		// A negative total, such as after civilian penalties, is reset to 0.

@@ -34,9 +34,9 @@ public class Puntuacion3 : MonoBehaviour
   void incrementarPuntos3(Notification notificacion)
   {
     //Actualizamos la puntuación cogiendo los puntos ganados y madamos a actualizar el marcador
-    int puntosNuevos = (int)notificacion.data;
+    int puntosGanados = (int)notificacion.data;
     // data must be a boxed int, or the cast throws.
-    puntuacion3 += puntosNuevos;
+    puntuacion3 += puntosGanados;
     if (puntuacion3 >= 0)
     {
         ActualizarMarcador();

@@ -33,9 +33,9 @@ public class Puntuacion4 : MonoBehaviour
   void incrementarPuntos4(Notification notificacion)
   {
     //Actualizamos la puntuación cogiendo los puntos ganados y madamos a actualizar el marcador
-    int puntosNuevos = (int)notificacion.data;
+    int puntosGanados = (int)notificacion.data;
     // data must be a boxed int, or the cast throws.
-    puntuacion4 += puntosNuevos;
+    puntuacion4 += puntosGanados;
     if (puntuacion4 >= 0)
     {
         ActualizarMarcador();

@@ -26,8 +26,8 @@ public class Puntuacion5 : MonoBehaviour {
 		}
 		
 		void incrementarPuntos5(Notification notificacion){
-			int valor = (int) notificacion.data;
-			puntuacion5 += valor;
+			int puntosGanados = (int) notificacion.data;
+			puntuacion5 += puntosGanados;
 			// Negative totals are clamped to 0, so a -10 tap at 5 points leaves 0, not -5.
 			if (puntuacion5 >= 0) {
 				ActualizarMarcador ();

@@ -27,10 +27,10 @@ public class Puntuacion6 : MonoBehaviour {
 		ActualizarMarcador();
 	}
 	private void incrementarPuntos6(Notification notificacion){	
-		int puntosGanados6=(int) notificacion.data;
+		int puntosGanados=(int) notificacion.data;
 		// Civilian taps send negative points, so a total below zero is clamped to 0. Example: 5 -
 		// 10 becomes 0.
-		puntuacion6 += puntosGanados6;
+		puntuacion6 += puntosGanados;
 		if(puntuacion6>=0){
 			ActualizarMarcador();
 		}

@@ -29,10 +29,10 @@ public class Puntuacion7 : MonoBehaviour {
 		ActualizarMarcador();
 	}
 	private void incrementarPuntos7(Notification notificacion){	
-		int puntosGanados7=(int) notificacion.data;
+		int puntosGanados=(int) notificacion.data;
 		// Civilian taps send -10, so a total below zero is clamped to 0. Example: 5 - 10 becomes
 		// 0.
-		puntuacion7 += puntosGanados7;
+		puntuacion7 += puntosGanados;
 		if(puntuacion7>=0){
 			ActualizarMarcador();
 		}

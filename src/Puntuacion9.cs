@@ -32,8 +32,8 @@ public class Puntuacion9 : MonoBehaviour
 	void incrementarPuntos9(Notification notificacion)
 	{
 		
-		int puntos = (int)notificacion.data; 
-		puntuacion9 += puntos;
+		int puntosGanados = (int)notificacion.data; 
+		puntuacion9 += puntosGanados;
 		
 		// A negative total resets to 0 and redraws the board.
 		if (puntuacion9 >= 0 ) {

@@ -35,8 +35,8 @@ public class PuntuacionB : MonoBehaviour
 	{
 		
 		// Notification data must be a boxed int, or this cast throws.
-		int puntos = (int)notificacion.data; 
-		puntuacionB += puntos;
+		int puntosGanados = (int)notificacion.data; 
+		puntuacionB += puntosGanados;
 		
 		if (puntuacionB >= 0 ) {
 			ActualizarMarcador (); 

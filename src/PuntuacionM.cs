@@ -59,10 +59,10 @@ public class PuntuacionM : MonoBehaviour
 	
 	private void incrementarPuntosM(Notification notificacion)
 	{
-		int puntos = (int) notificacion.data;
+		int puntosGanados = (int) notificacion.data;
 		// The += reads through the getter and writes through the setter, so the key is renewed on
 		// every change.
-		puntuacionM += puntos;
+		puntuacionM += puntosGanados;
 		
 		// A negative total is clamped to zero. Every total refreshes both labels.
 		if (puntuacionM >= 0)
@@ -77,8 +77,8 @@ public class PuntuacionM : MonoBehaviour
 	}
 	private void incrementarPuntosM2(Notification notificacion)
 	{
-		int puntos = (int) notificacion.data;
-		puntuacionM2 += puntos;
+		int puntosGanados = (int) notificacion.data;
+		puntuacionM2 += puntosGanados;
 		
 		if (puntuacionM2 >= 0)
 			ActualizarMarcador();

@@ -37,8 +37,8 @@ public class PuntuacionM2 : MonoBehaviour {
 	}
 
 	void incrementarPuntosB(Notification notificacion){
-		int cuanto = (int)notificacion.data;
-		puntuacionB += cuanto;
+		int puntosGanados = (int)notificacion.data;
+		puntuacionB += puntosGanados;
 		
 		// A negative total is reset to 0. Every total refreshes marcador.
 		if(puntuacionB >= 0 ){

@@ -27,9 +27,9 @@ public class PuntuacionS : MonoBehaviour {
 	}
 	 
 	void incrementarPuntosS(Notification notificacion){
-		int Incremento = (int)notificacion.data;
+		int puntosGanados = (int)notificacion.data;
 		// This goes through the setter, so the key changes on every increment.
-		puntuacionS= puntuacionS + Incremento;	
+		puntuacionS= puntuacionS + puntosGanados;	
 		
 		if( puntuacionS >=0 ){
 			ActualizarMarcador();	
