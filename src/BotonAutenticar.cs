@@ -9,7 +9,7 @@ using UnityEngine.SocialPlatforms;          // Biblioteca para Login, Achievemen
 /// </summary>
 public class BotonAutenticar : MonoBehaviour
 {
-    static System.Action<bool> cm;//lo utilizaremos para controlar el Login
+    static System.Action<bool> controlLogin;//lo utilizaremos para controlar el Login
 
     void Start()
     {

@@ -6,7 +6,7 @@ using UnityEngine.SocialPlatforms;          // Biblioteca para Login, Achievemen
 public class BotonMarcador : MonoBehaviour
 {
        
-    static System.Action<bool> co;//lo utilizaremos para controlar el Login
+    static System.Action<bool> controlLogin;//lo utilizaremos para controlar el Login
 
     void Start()
     {
