@@ -6,7 +6,7 @@ namespace GooglePlayGames
     /// </summary>
     public class PluginVersion
     {
-		public const int VersionInt=2305;
+		public const int VersionInt=0x0901;
 		public const string VersionString="0.9.01";
 		// this is the minimum version of GMS core provided
         public const long MinGmsCoreVersionCode = 4323030L;
